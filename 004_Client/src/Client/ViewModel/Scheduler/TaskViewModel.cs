@@ -1,0 +1,18 @@
+using Client.Abstraction;
+using Client.Command;
+using System.Windows;
+using Client.Abstraction.Dialog;
+
+namespace Client.ViewModel.Scheduler
+{
+    /// <summary>
+    /// Defines in which cases the user should be notified.
+    /// </summary>
+    public enum NotificationKind
+    {
+        Never,
+        All,
+        AllFailed,
+        List
+    }
+}

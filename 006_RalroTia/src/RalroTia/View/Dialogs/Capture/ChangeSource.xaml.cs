@@ -1,0 +1,26 @@
+using System;
+using System.Windows.Controls;
+using System.Diagnostics;
+using System.Windows.Navigation;
+
+namespace RalroTia.View.Dialogs.Capture
+{
+    /// <summary>
+    /// Interaction logic for ChangeSource.xaml
+    /// </summary>
+    public partial class ChangeSource : UserControl
+    {
+        public ChangeSource()
+        {
+            InitializeComponent();
+        }
+        private void Hyperlink_RequestWindowsTutorial(object sender, RequestNavigateEventArgs e)
+        {
+            Process.Start(e.Uri.ToString());
+        }
+        private void Hyperlink_RequestWebTutorial(object sender, RequestNavigateEventArgs e)
+        {
+            Process.Start(e.Uri.ToString());
+        }
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Windows;
+using System.Windows.Input;
+using System.Windows.Navigation;
+using System.Text.RegularExpressions;
+using System.Windows.Controls;
+using RalroTia.Resources;
+using TaskToolNet;
+
+namespace RalroTia.View.Dialogs.Wait
+{
+    public partial class ImgSync_W : Window
+    {
+        public ImgSync_W(ViewModel.Dialogs.Wait.Image vm)
+        {
+            InitializeComponent();
+
+            int allMonitorsHeight = (int)System.Windows.SystemParameters.PrimaryScreenHeight;
+            allMonitorsHeight = allMonitorsHeight - 70;
+
+            MaxHeight = allMonitorsHeight;
+            MaxWidth = 540;
+            MinWidth = 540;
+
+            DataContext = vm;
+        }
+
+        private void Hyperlink_Navigate(object sender, RequestNavigateEventArgs e)
+        {
+            WTTools.OpenHelpPage(e.Uri.ToString());
+        }
+
+        private void buttonClose_Click(object sender, RoutedEventArgs e)
+        {
+            this.Close();
+        }
+        private void NumberValidationTextBox(object sender, TextCompositionEventArgs e)
+        {
+            var regex = new Regex("[^0-9]+");
+            e.Handled = regex.IsMatch(e.Text);
+        }
+        private void NumberValidationTextBoxAccuracy(object sender, TextCompositionEventArgs e)
+        {
+            var regex = new Regex("[1-9]|[1-9][0-9]|100");
+            e.Handled = regex.IsMatch(e.Text);
+        }
+
+        private void title_MouseDown(object sender, MouseButtonEventArgs e)
+        {
+            if (e.LeftButton == MouseButtonState.Pressed)
+                this.DragMove();
+        }
+    }
+}

@@ -1,0 +1,24 @@
+using RalroTia.ViewModel.WT_Functions.Groups;
+
+namespace RalroTia.ViewModel.WT_Functions.Groups.System
+{
+    class WT_UnlockKbd : _System
+    {
+        public WT_UnlockKbd() : base()
+        {
+            Name = "UnlockKbd";
+            Description = Properties.Resources.Functions_LockKbd_Description;
+            _helpLink = Properties.Resources.Help_UnlockKbd;
+        }
+
+        internal override string GetPasteContent()
+        {
+            return Name;
+        }
+
+        public override string Title
+        {
+            get { return Name; }
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using RalroTia.ViewModel.WT_Functions.Elements;
+using RalroTia.ViewModel.WT_Functions.Groups;
+using RalroTia.ViewModel.Tools;
+
+namespace RalroTia.ViewModel.WT_Functions.Groups.SystemVariables
+{
+    class WT_ErrorScript : _SystemVariable
+    {
+        public WT_ErrorScript() : base()
+        {
+            Name = "ErrorScript$";
+            Description = Properties.Resources.Functions_ErrorScript_Description;
+            _helpLink = Properties.Resources.Help_ErrorScript;
+
+            RowEditViewModel Output = new RowEditViewModel(Properties.Resources.Functions_Global_StringVariable, " = " + Title, false, false);
+            Rows.Add(Output);
+        }
+        internal override string GetPasteContent()
+        {
+            string Text = SyntaxTools.EnsureOutputStringVariableName(Rows[0].Content);
+
+            return Text + " = " + Title;
+        }
+    }
+}

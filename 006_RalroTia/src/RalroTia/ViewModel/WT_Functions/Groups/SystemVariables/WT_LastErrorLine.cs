@@ -1,0 +1,22 @@
+using RalroTia.ViewModel.WT_Functions.Elements;
+using RalroTia.ViewModel.WT_Functions.Groups;
+
+namespace RalroTia.ViewModel.WT_Functions.Groups.SystemVariables
+{
+    class WT_LastErrorLine : _SystemVariable
+    {
+        public WT_LastErrorLine() : base()
+        {
+            Name = "LastErrorLine";
+            Description = Properties.Resources.Functions_LastErrorLine_Description;
+            _helpLink = Properties.Resources.Help_LastErrorLine;
+
+            RowEditViewModel Output = new RowEditViewModel(Properties.Resources.Functions_Global_IntegerVariable, " = " + Title, false, false);
+            Rows.Add(Output);
+        }
+        internal override string GetPasteContent()
+        {
+            return Title + " = " + Rows[0].Content;
+        }
+    }
+}

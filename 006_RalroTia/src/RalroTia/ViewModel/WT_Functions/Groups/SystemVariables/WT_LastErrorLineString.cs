@@ -1,0 +1,26 @@
+using RalroTia.ViewModel.WT_Functions.Elements;
+using RalroTia.ViewModel.WT_Functions.Groups;
+using RalroTia.ViewModel.Tools;
+
+namespace RalroTia.ViewModel.WT_Functions.Groups.SystemVariables
+{
+    class WT_LastErrorLineString : _SystemVariable
+    {
+        public WT_LastErrorLineString() : base()
+        {
+            Name = "LastErrorLine$";
+            Description = Properties.Resources.Functions_LastErrorLineString_Description;
+            _helpLink = Properties.Resources.Help_LastErrorLineString;
+
+            RowEditViewModel Output = new RowEditViewModel(Properties.Resources.Functions_Global_StringVariable, " = " + Title, false, false);
+            Rows.Add(Output);
+        }
+
+        internal override string GetPasteContent()
+        {
+            string Text = SyntaxTools.EnsureOutputStringVariableName(Rows[0].Content);
+
+            return Text + " = " + Title;
+        }
+    }
+}

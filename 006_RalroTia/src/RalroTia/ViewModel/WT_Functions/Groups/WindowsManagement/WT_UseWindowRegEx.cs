@@ -1,0 +1,25 @@
+using RalroTia.ViewModel.WT_Functions.Elements;
+using RalroTia.ViewModel.WT_Functions.Groups.Globals;
+
+namespace RalroTia.ViewModel.WT_Functions.Groups.WindowsManagement
+{
+	class WT_UseWindowRegEx : _WindowsManagement
+	{
+		public WT_UseWindowRegEx()
+		{
+			Name = "UseWindowRegEx";
+			Description = Properties.Resources.Functions_UseWindowRegEx_Description;
+			_helpLink = (Properties.Resources.Help_UseWindowRegEx);
+
+			var element1 = new RowSpyViewModel(Properties.Resources.Functions_Global_WindowName, CLI.SpySelectionMode.Window);
+			Rows.Add(element1);
+
+			string[] modes = new string[] { "", "NoActivate" };
+			var element2 = new RowComboViewModel(Properties.Resources.Functions_Global_Mode, modes, false, Properties.Resources.Functions_Global_Optional);
+			Rows.Add(element2);
+
+			var element3 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+			Rows.Add(element3);
+		}
+	}
+}

@@ -1,0 +1,18 @@
+namespace RalroTia.View.Dialogs.Wait {
+   
+    using System.Windows;
+  
+    using ViewModel.Dialogs.Wait;
+
+    /// <summary>
+    /// Interaction logic for ImgSyncPreview_W.xaml
+    /// </summary>
+    public partial class ImgSyncPreview_W : Window {
+
+        public ImgSyncPreview_W(ImagePreviewViewModel vm) {
+            InitializeComponent();
+
+            DataContext = vm;
+        }
+    }
+}

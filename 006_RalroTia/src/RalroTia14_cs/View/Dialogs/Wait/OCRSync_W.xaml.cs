@@ -1,0 +1,40 @@
+namespace RalroTia.View.Dialogs.Wait {
+   
+    using System.Diagnostics;
+    using System.Windows;
+    using System.Windows.Navigation;
+ 
+    using ViewModel.Dialogs.Wait;
+
+    /// <summary>
+    /// Interaction logic for OCRSync_W.xaml
+    /// </summary>
+    public partial class OCRSync_W : Window {
+
+        public OCRSync_W(OcrSync ocrSync) {
+            InitializeComponent();
+
+       
+            int heigh = (int)SystemParameters.PrimaryScreenHeight;
+            heigh -= 70;
+            MaxHeight = heigh;
+
+            MaxWidth = 540;
+            MinWidth = 540;
+
+            DataContext = ocrSync;
+
+        }
+
+        private void Hyperlink_Navigate(object sender, RequestNavigateEventArgs e) {
+
+            Process.Start(e.Uri.ToString());
+
+        }
+
+        private void buttonClose_Click(object sender, RoutedEventArgs e) {
+            Close();
+        }
+
+    }
+}

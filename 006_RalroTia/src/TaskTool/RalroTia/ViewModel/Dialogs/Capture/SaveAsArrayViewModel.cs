@@ -1,0 +1,7 @@
+namespace RalroTia.ViewModel.Dialogs.Capture
+{
+	public class SaveAsArrayViewModel : Base.ViewModelBase
+	{
+		public SaveAsArrayViewModel() { }
+	}
+}

@@ -1,0 +1,20 @@
+namespace RalroTia.ViewModel.WT_Functions.Groups.WindowsManagement
+{
+    class WT_MinimizeWindow : _WindowsManagement
+    {
+        public WT_MinimizeWindow()
+        {
+            Name = "MinimizeWindow";
+            Description = Properties.Resources.Functions_MinimizeWindow_Description;
+            _helpLink = Properties.Resources.Help_MinimizeWindow;
+
+            //Parameter: 
+            Elements.RowSpyViewModel winName = new Elements.RowSpyViewModel(Properties.Resources.Functions_Global_WindowName);
+            Rows.Add(winName);
+
+            Elements.RowEditViewModel returnValue1 = new Elements.RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true);
+            base.Rows.Add(returnValue1);
+
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using RalroTia.Properties;
+using RalroTia.ViewModel.Base;
+using RalroTia.ViewModel.WT_Functions.Elements;
+
+namespace RalroTia.ViewModel.WT_Functions.Groups.Excel
+{
+    internal class WT_ReadExcel : _Excel
+    {
+        public WT_ReadExcel()
+        {
+            Name = "ReadExcel";
+            Description = Resources.Functions_ReadExcel_Description;
+            _helpLink = Resources.Help_ReadExcel;
+            Rows.Add(new RowBrowseViewModel(Resources.Functions_Global_FileName, "All files|*.*"));
+            Rows.Add(new RowEditViewModel(Resources.Functions_Global_CellRange, Resources.Functions_Global_String));
+            Rows.Add(new RowEditViewModel(Resources.Functions_Global_ResultArray, Resources.Functions_Global_StringArray));
+            Rows.Add(new RowEditViewModel(Resources.Functions_Global_ReadPassword, Resources.Functions_Global_OptionalString));
+            Rows.Add(new RowEditViewModel(Resources.Functions_Global_ReturnValue, Resources.Functions_Global_OptionalIntegerVariable, true));
+        }
+    }
+}
