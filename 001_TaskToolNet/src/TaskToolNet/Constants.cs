@@ -18,6 +18,7 @@ namespace TaskToolNet {
 
         public const string EDITOR_APP_NAME = "RalroTia.exe";
         public const string EXECUTOR_APP_NAME = "TaskExec.exe";
+        public const string CLIENT_APP_NAME = "Client.exe";
         public const string SCHEDULER_SERVICE_NAME = "WTScheduler";
 
         public const int TRUE = 1;

@@ -19,6 +19,7 @@ namespace WebAccounts
         public List<User> Users { get; set; }
         public String License { get; set; }
         public bool Authenticated { get; private set; }
+        public static String BaseUri { get; set; } = Environment.GetEnvironmentVariable("WEBACCOUNTS_BASE_URI") ?? "https://accounts.example";
 
         public void Login()
         {
@@ -28,7 +29,7 @@ namespace WebAccounts
             this.License = null;
             this.Authenticated = false;
 
-            string uri = "https://accounts.example/client/login";
+            string uri = BaseUri + "/client/login";
             string content = "username=" + WebUtility.UrlEncode(this.LoginName) + "&password=" + WebUtility.UrlEncode(this.LoginPassword) + "&machineId=" + WebUtility.UrlEncode(this.MachineId) + "&machineName=" + WebUtility.UrlEncode(this.MachineName);
             dynamic loginObject = JObject.Parse(ApiRequest.Get(uri, content));
 
@@ -41,7 +42,7 @@ namespace WebAccounts
 
         public void Verify()
         {
-            string uri = "https://accounts.example/client/verify";
+            string uri = BaseUri + "/client/verify";
             string content = "id=" + WebUtility.UrlEncode(this.LoginId) + "&machineId=" + WebUtility.UrlEncode(this.MachineId) + "&machineName=" + WebUtility.UrlEncode(this.MachineName);
             string result = ApiRequest.Get(uri, content);
             if(string.IsNullOrEmpty(result) || !result.Equals("true"))
@@ -60,7 +61,7 @@ namespace WebAccounts
                 return;
             }
 
-            string uri = "https://accounts.example/client/files";
+            string uri = BaseUri + "/client/files";
             string content = "id=" + this.LoginId;
             string result = ApiRequest.Get(uri, content);
             this.Files = JsonConvert.DeserializeObject<List<File>>(result);
@@ -73,7 +74,7 @@ namespace WebAccounts
                 return;
             }
 
-            string uri = "https://accounts.example/client/group";
+            string uri = BaseUri + "/client/group";
             string content = "id=" + this.LoginId;
             string result = ApiRequest.Get(uri, content);
             this.Users = JsonConvert.DeserializeObject<List<User>>(result);
@@ -86,7 +87,7 @@ namespace WebAccounts
                 return;
             }
 
-            string uri = "https://accounts.example/client/getlicense";
+            string uri = BaseUri + "/client/getlicense";
             string content = "id=" + this.LoginId;
             string result = ApiRequest.Get(uri, content);
             this.License = result;

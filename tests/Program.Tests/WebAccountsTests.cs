@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using AccountsServer;
+using WebAccounts;
+using WebAccounts.JSON;
+using Xunit;
+
+namespace Program.Tests {
+    public class WebAccountsTests {
+        static AccountsServer.AccountsServer StartServer() {
+            var server = new AccountsServer.AccountsServer(new[] {
+                new StubAccount { Id = "17", Username = "ana", Password = "secret", Email = "ana@example.org",
+                    Files = new List<StubFile> { new StubFile { Title = "Backup", Link = "http://127.0.0.1/b.src", Type = 1, Poster = 17 } } },
+                new StubAccount { Id = "18", Username = "bob", Password = "pw", Mother = 17 },
+            });
+            Account.BaseUri = server.BaseUri;
+            return server;
+        }
+
+        static Account NewAccount(string password) => new Account {
+            LoginName = "ana", LoginPassword = password, MachineId = "m1", MachineName = "PC1"
+        };
+
+        [Fact]
+        public void Account_LoginVerifyAndFetch() {
+            using (StartServer()) {
+                var account = NewAccount("secret");
+                account.Login();
+                Assert.Equal("17", account.LoginId);
+                account.Verify();
+                Assert.True(account.Authenticated);
+
+                account.GetFiles();
+                var file = Assert.Single(account.Files);
+                Assert.Equal("Backup", file.Title);
+                Assert.Equal(FileType.Src, file.Type);
+
+                account.GetGroupMembers();
+                Assert.Equal(new[] { "ana", "bob" }, account.Users.ConvertAll(u => u.Username));
+                Assert.Equal(17, account.Users[1].Mother);
+
+                var refused = Assert.Throws<ApiRequestException>(() => account.GetLicense());
+                Assert.Equal("Unlinked account with a license", refused.Message);
+                Assert.Null(account.License);
+            }
+        }
+
+        [Fact]
+        public void Account_WrongPasswordRaisesItsCode_AndUnverifiedFetchesNothing() {
+            using (StartServer()) {
+                var account = NewAccount("bad");
+                var error = Assert.Throws<ApiRequestException>(() => account.Login());
+                Assert.Equal("Wrong password", error.Message);
+                Assert.Equal("Wrong password", error.Data["8734"]);
+
+                account.LoginId = "17";
+                account.Verify();
+                Assert.False(account.Authenticated);
+                account.GetFiles();
+                Assert.Null(account.Files);
+            }
+        }
+    }
+}
