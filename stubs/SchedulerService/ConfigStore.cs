@@ -36,7 +36,8 @@ namespace SchedulerService
             }
         }
 
-        public static string ConfigGetString(string key, string name) { return GetValue(key, name) as string; }
+        // A missing (or null) string reads back empty, as a native string does
+        public static string ConfigGetString(string key, string name) { return GetValue(key, name) as string ?? ""; }
         public static void ConfigSetString(string key, string name, string value) { SetValue(key, name, value); }
 
         public static int ConfigGetInt(string key, string name) { return GetValue(key, name) is int i ? i : 0; }
