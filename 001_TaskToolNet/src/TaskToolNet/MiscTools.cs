@@ -55,7 +55,7 @@ namespace TaskToolNet {
         }
 
         public static void NavigateUrl(string url) {
-            Process.Start(url);
+            Process.Start(new ProcessStartInfo(url) { UseShellExecute = true });
         }
 
         public static IntPtr AllocPtr(int size) {

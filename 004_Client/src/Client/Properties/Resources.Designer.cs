@@ -63,7 +63,7 @@ namespace Client.Properties {
 
         public static string Feed_Url {
             get {
-                return ResourceManager.GetString("Feed_Url", resourceCulture);
+                return global::System.Environment.GetEnvironmentVariable("CLIENT_FEED_URL") ?? ResourceManager.GetString("Feed_Url", resourceCulture);
             }
         }
         

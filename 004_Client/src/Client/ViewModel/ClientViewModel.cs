@@ -15,7 +15,7 @@ namespace Client.ViewModel
 {
 	public class ClientViewModel : ViewModelBase
 	{
-        private static Account _webAccount = new Account();
+        private static WebAccounts.Account _webAccount = new WebAccounts.Account();
 
         private HomeViewModel _homeView = new HomeViewModel();
         private SchedulerViewModel _schedulerView = new SchedulerViewModel();
@@ -117,6 +117,7 @@ namespace Client.ViewModel
                 RaisePropertyChanged("HomeChecked");
                 RaisePropertyChanged("SchedulerChecked");
                 RaisePropertyChanged("WindowsSchedulerChecked");
+                RaisePropertyChanged("HelpChecked");
             }
         }
 
@@ -174,7 +175,7 @@ namespace Client.ViewModel
                             }
                         case "help":
                             {
-                                CurrentControl = _languageHelpView;
+                                CurrentControl = _helpView;
                                 CrtViewIndex = CheckedViewIndex.HELP;
                                 break;
                             }
@@ -195,6 +196,10 @@ namespace Client.ViewModel
                             }
                         case "account":
                             {
+                                verifyId();
+                                _accountView.Login(ref _webAccount);
+                                if (_webAccount.Authenticated)
+                                    _accountView.ShowInformationPage();
                                 CurrentControl = _accountView;
                                 CrtViewIndex = CheckedViewIndex.OTHER;
                                 break;
@@ -267,6 +272,7 @@ namespace Client.ViewModel
         public void OpenHelpPage(string htmlPage)
         {
             OnShowControl("help");
+            _helpView.ShowLanguageCommand.Execute(null);
             LanguageViewModel.OpenHelpPage(htmlPage);
         }
     }

@@ -25,7 +25,7 @@ namespace Client.ViewModel
             FileType = extension == Constants.WINTASK_SCRIPT_FILE_EXT
                 ? FileItemType.SourceFile
                 : extension == Constants.WINTASK_COMPILED_SCRIPT_FILE_EXT
-                    ? FileItemType.RobFile
+                    ? FileItemType.CompiledSourceFile
                     : FileItemType.Unknown;
             ToolTip = new ToolTip { Content = FullPath };
 

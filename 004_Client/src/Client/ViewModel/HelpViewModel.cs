@@ -15,6 +15,7 @@ namespace Client.ViewModel
         {
             _lessons = new LessonsViewModel();
             _functions = new LanguageViewModel();
+            CurrentControl = _functions;
         }
 
         //Controls the current control 

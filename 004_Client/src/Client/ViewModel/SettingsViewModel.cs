@@ -69,7 +69,7 @@ namespace Client.ViewModel
         {
             LocalizeDictionary.Instance.SetCurrentThreadCulture = true;
             WPFLocalizeExtension.Engine.LocalizeDictionary.Instance.Culture = new CultureInfo(lang);
-            _languageSetting.Set(lang);
+            _languageSetting.Set(lang, true);
             WTTools.NotifyEditor(new BinaryArchive().In("loadLanguage").In(lang));
         }
 
@@ -95,7 +95,7 @@ namespace Client.ViewModel
 
         private void OnSelectSkin(string skin)
         {
-            _skinSetting.Set(skin);
+            _skinSetting.Set(skin, true);
             App.ApplySkin(new Uri($".\\Skins\\{skin}.xaml", UriKind.Relative));
             WTTools.NotifyEditor(new BinaryArchive().In("loadSkin").In(skin));
         }

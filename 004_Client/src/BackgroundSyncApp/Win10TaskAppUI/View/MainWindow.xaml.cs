@@ -48,7 +48,7 @@ namespace Client.View
             _trayIcon.Icon = new Icon(iconResource);
             _trayIcon.Visible = true;
             _trayIcon.Click += new EventHandler(OnClickTrayIcon);
-            _trayIcon.ContextMenu = GetTrayMenu();
+            _trayIcon.ContextMenuStrip = GetTrayMenu();
             LoadSkin();
 
             customArgCall();
@@ -153,7 +153,7 @@ namespace Client.View
         private void Hyperlink_RequestWindowsTutorial(object sender,
                                               RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            MiscTools.NavigateUrl(e.Uri.ToString());
         }
         /// Incoming Named Pipe 
         public void Restore()
@@ -210,34 +210,32 @@ namespace Client.View
                 WindowState = System.Windows.WindowState.Normal;
             }
         }
-        WindowsFormsControl.ContextMenu GetTrayMenu()
+        WindowsFormsControl.ContextMenuStrip GetTrayMenu()
         {
-            WindowsFormsControl.ContextMenu menu = new WindowsFormsControl.ContextMenu(
-            new WindowsFormsControl.MenuItem[] {
-                new WindowsFormsControl.MenuItem(Client.Properties.Resources.Cmd_Exit, OnTrayClose)
-            });
+            WindowsFormsControl.ContextMenuStrip menu = new WindowsFormsControl.ContextMenuStrip();
+            menu.Items.Add(new WindowsFormsControl.ToolStripMenuItem(Client.Properties.Resources.Cmd_Exit, null, OnTrayClose));
 
             return menu;
         }
 
         private void Account_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("http://hub.vendor.example/profile");
+            MiscTools.NavigateUrl("http://hub.vendor.example/profile");
         }
 
         private void Academy_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("http://hub.vendor.example/academy");
+            MiscTools.NavigateUrl("http://hub.vendor.example/academy");
         }
 
         private void Settings_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("http://vendor.example");
+            MiscTools.NavigateUrl("http://vendor.example");
         }
 
         private void Contact_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("http://hub.vendor.example/newticket");
+            MiscTools.NavigateUrl("http://hub.vendor.example/newticket");
         }
 
         void OnTrayClose(object sender, EventArgs args)

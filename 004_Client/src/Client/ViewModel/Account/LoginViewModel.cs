@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.Win32;
 using Client.Command;
-using Client.Common;
 using TaskToolNet;
 
 namespace Client.ViewModel.Account

@@ -11,7 +11,7 @@ namespace Client.ViewModel.Help
     class LanguageViewModel : ViewModelBase
     {
 
-        public static Dictionary<string, DbTreeItem> Pages = new Dictionary<string, DbTreeItem>(); // This is the map between the file name and the DBItem for that file
+        public static Dictionary<string, DbTreeItem> Pages = new Dictionary<string, DbTreeItem>(StringComparer.OrdinalIgnoreCase); // This is the map between the file name and the DBItem for that file
 
         // This is the images that are associated with the 4-Items, stored in the database
         public static Dictionary<string, Byte[]> Images = new Dictionary<string, byte[]>();   

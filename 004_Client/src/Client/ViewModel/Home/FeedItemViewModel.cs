@@ -229,7 +229,7 @@ namespace Client.ViewModel.Home
             if (Uri.TryCreate(link, UriKind.Absolute, out var uri) &&
                 (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
             {
-                System.Diagnostics.Process.Start(uri.AbsoluteUri);
+                TaskToolNet.MiscTools.NavigateUrl(uri.AbsoluteUri);
             }
         }
 

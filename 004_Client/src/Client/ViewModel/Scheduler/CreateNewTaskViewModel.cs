@@ -372,11 +372,15 @@ namespace Client.ViewModel.Scheduler
       Task.OnPropertyChanged(nameof(TaskConfig.Active));
 
       Task.MaximumDuration = MiscTools.ParseInt(MaximumDuration, 0);
-      Task.StartDateHour = string.Format("{0:00}/{1:00}/{2:0000} {3:00}:{4:00}:{5:00}", StartTaskDate.Day, StartTaskDate.Month, StartTaskDate.Year, StartTaskTime.Hour, StartTaskTime.Minute, StartTaskTime.Second);
+      Task.StartDateHour = string.Format("{0:00}/{1:00}/{2:0000} {3:00}:{4:00}:{5:00}", StartTaskDate.Day, StartTaskDate.Month, StartTaskDate.Year, MiscTools.ParseInt(StartTaskTime.Hour), MiscTools.ParseInt(StartTaskTime.Minute), MiscTools.ParseInt(StartTaskTime.Second));
       transferDataToFrequency(Task.Frequency);
       Task.OnPropertyChanged(nameof(TaskConfig.DisplayFrequency));
 
       transferDataToExclusion(Task.Exclusion);
+
+      Task.m_Domain = ForceLogin ? Domain : null;
+      Task.m_User = ForceLogin ? User : null;
+      Task.m_Password = ForceLogin ? Password : null;
     }
     private void transferDataToFrequency(Frequence f)
     {
@@ -396,6 +400,8 @@ namespace Client.ViewModel.Scheduler
       DateTime dt = new DateTime();
       e.Interval.StartTime = new DateTime(dt.Year,dt.Month,dt.Day,MiscTools.ParseInt(ExclusionStartTime.Hour,0), MiscTools.ParseInt(ExclusionStartTime.Minute, 0), MiscTools.ParseInt(ExclusionStartTime.Second, 0));
       e.Interval.EndTime = new DateTime(dt.Year, dt.Month, dt.Day, MiscTools.ParseInt(ExclusionEndTime.Hour, 0), MiscTools.ParseInt(ExclusionEndTime.Minute, 0), MiscTools.ParseInt(ExclusionEndTime.Second, 0));
+      if (!NotBetween)
+        e.Interval.EndTime = e.Interval.StartTime;
 
       e.Monday = WeekExclusions[0];
       e.Tuesday = WeekExclusions[1];
@@ -422,6 +428,11 @@ namespace Client.ViewModel.Scheduler
 
       fetchDataFromFrequency(Task.Frequency);
       fetchDataFromExclusion(Task.Exclusion);
+
+      ForceLogin = !string.IsNullOrEmpty(Task.m_User);
+      Domain = Task.m_Domain;
+      User = Task.m_User;
+      Password = PasswordConfirm = Task.m_Password;
     }
 
     private void fetchDataFromExclusion(Exclusions e)
@@ -432,6 +443,7 @@ namespace Client.ViewModel.Scheduler
       ExclusionEndTime.Hour = e.Interval.EndTime.Hour.ToString();
       ExclusionEndTime.Minute = e.Interval.EndTime.Minute.ToString();
       ExclusionEndTime.Second = e.Interval.EndTime.Second.ToString();
+      NotBetween = e.Interval.StartTime != e.Interval.EndTime;
 
       WeekExclusions[0] = e.Monday;
       WeekExclusions[1] = e.Tuesday;

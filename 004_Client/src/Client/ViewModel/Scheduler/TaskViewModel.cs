@@ -1,7 +1,5 @@
-using Client.Abstraction;
 using Client.Command;
 using System.Windows;
-using Client.Abstraction.Dialog;
 
 namespace Client.ViewModel.Scheduler
 {

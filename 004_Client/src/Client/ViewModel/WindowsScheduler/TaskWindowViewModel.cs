@@ -3,7 +3,6 @@ using System.Windows;
 using Microsoft.Win32.TaskScheduler;
 
 using Client.Command;
-using Client.Model;
 using System.Windows.Controls;
 using PageTransition;
 using Client.View.WindowsScheduler;

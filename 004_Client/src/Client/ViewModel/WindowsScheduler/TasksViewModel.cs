@@ -57,7 +57,7 @@ namespace Client.ViewModel.WindowsScheduler
         public string TaskTrigger
         {
             get { return _trigger; }
-            set { _trigger = value; RaisePropertyChanged("Trigger"); }
+            set { _trigger = value; RaisePropertyChanged("TaskTrigger"); }
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace Client.ViewModel.WindowsScheduler
             TaskTrigger = task.Definition.Triggers.ToString();
             if (task.Definition.Triggers.Count > 0 && task.Definition.Triggers[0] != null)
             {
-                if (task.Definition.Triggers[0].GetType() == typeof(EventTrigger))
+                if (task.Definition.Triggers[0].GetType() == typeof(Microsoft.Win32.TaskScheduler.EventTrigger))
                     _isEdittable = false;           // This task is not editable, since it has an event based trigger
             }
             else
@@ -275,7 +275,7 @@ namespace Client.ViewModel.WindowsScheduler
         {
             new TaskWindow(_path).ShowDialog();
 
-            SchedulerWrapper wrapper = new SchedulerWrapper();
+            SchedulerWrapper.SchedulerWrapper wrapper = new SchedulerWrapper.SchedulerWrapper();
             Task task = wrapper.getTask(_task.Path);
 
             initiateTask(task);
@@ -299,7 +299,7 @@ namespace Client.ViewModel.WindowsScheduler
         }
         private void onSwitchActivated(object parameter)
         {
-            SchedulerWrapper wrapper = new SchedulerWrapper();
+            SchedulerWrapper.SchedulerWrapper wrapper = new SchedulerWrapper.SchedulerWrapper();
             if (wrapper.switchTask(_path, !IsActive))
             {
                 IsActive = !IsActive;       // Need to base this off of IsActive since Task.Enabled is not dynamic

@@ -16,7 +16,8 @@ namespace Client.View.Scheduler
         private void NumberValidationTextBoxHour(object sender, TextCompositionEventArgs e)
         {
             Regex regex = new Regex("^(2[0-3]|1[0-9]|[1-9])$");
-            e.Handled = regex.IsMatch(e.Text);
+            TextBox textBox = (TextBox)sender;
+            e.Handled = !regex.IsMatch(textBox.Text.Insert(textBox.CaretIndex, e.Text));
         }
 
         /// <summary>

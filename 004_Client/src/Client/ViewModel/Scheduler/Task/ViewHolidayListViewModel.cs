@@ -13,8 +13,8 @@ namespace Client.ViewModel.Scheduler.Task
 
         public ViewHolidayListViewModel(List<string> schedHolidays)
         {
-            m_window = new Holiday_View_W(this);
             Holidays = schedHolidays;
+            m_window = new Holiday_View_W(this);
            
             m_window.ShowDialog();
         }
