@@ -169,12 +169,12 @@ namespace Client.ViewModel
 
         private void ShowSourceFiles()
         {
-            ShowFilesInGrid(_recentSourceFiles.GetPathList(false), true);
+            ShowFilesInGrid(_recentSourceFiles.GetPathList(true), true);
         }
 
         private void ShowRobFiles()
         {
-            ShowFilesInGrid(_recentRobFiles.GetPathList(false), true);
+            ShowFilesInGrid(_recentRobFiles.GetPathList(true), true);
         }
 
         private void ShowPinnedFiles()

@@ -281,11 +281,11 @@ namespace Client.ViewModel.Home
 
             result.B1Title = rss.B1Title;
             result.B1Link = rss.B1Link;
-            result.B1Visibility = (rss.B1Visibility.Equals("visible")) ? Visibility.Visible : Visibility.Collapsed;
+            result.B1Visibility = ("visible".Equals(rss.B1Visibility)) ? Visibility.Visible : Visibility.Collapsed;
 
             result.B2Title = rss.B2Title;
             result.B2Link = rss.B2Link;
-            result.B2Visibility = (rss.B2Visibility.Equals("visible")) ? Visibility.Visible : Visibility.Collapsed;
+            result.B2Visibility = ("visible".Equals(rss.B2Visibility)) ? Visibility.Visible : Visibility.Collapsed;
 
             return result;
         }

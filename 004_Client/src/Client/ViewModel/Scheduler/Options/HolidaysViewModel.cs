@@ -16,8 +16,8 @@ namespace Client.ViewModel.Scheduler.Options
         private Window m_window;
         public HolidaysViewModel(List<string> sourceList)
         {
-            m_window = new Holiday_Sch_W(this);
             CandidateDate = DateTime.Now;
+            m_window = new Holiday_Sch_W(this);
             Holidays = new ObservableCollection<string>(sourceList);
             m_window.ShowDialog();
         }
