@@ -15,5 +15,16 @@ namespace RalroTia.Command
             }
             return commands[action];
         }
+
+        private static Dictionary<Delegate, RelayCommand> typedCommands = new Dictionary<Delegate, RelayCommand>();
+
+        public static RelayCommand GetCommand<T>(Action<T> action, Predicate<T> predicate = null)
+        {
+            if (!typedCommands.ContainsKey(action))
+            {
+                typedCommands.Add(action, new RelayCommand(p => action((T)p), predicate == null ? null : new Predicate<object>(p => predicate((T)p))));
+            }
+            return typedCommands[action];
+        }
     }
 }

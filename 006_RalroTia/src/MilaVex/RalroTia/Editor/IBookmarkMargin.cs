@@ -24,8 +24,8 @@ namespace RalroTia.Editor
         event EventHandler RedrawRequested;
 
         /// <summary>
-        /// Request to add a new breakpoint at <code>line</code> in <code>file</code>
+        /// Request to add a new breakpoint at <code>line</code> in <code>document</code>
         /// </summary>
-        void RequestAddBreakpoint(string file, int line);
+        void RequestAddBreakpoint(ICSharpCode.AvalonEdit.Document.TextDocument document, int line);
     }
 }

@@ -1,4 +1,3 @@
-using NativeWrapper;
 using System;
 using System.Threading.Tasks;
 using RalroTia.Command;

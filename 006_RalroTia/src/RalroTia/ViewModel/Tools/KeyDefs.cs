@@ -1,5 +1,5 @@
 using TaskToolNet;
-using TaskToolNet.Win32Api;
+using static TaskToolNet.Win32Api;
 
 namespace RalroTia.ViewModel.Tools
 {

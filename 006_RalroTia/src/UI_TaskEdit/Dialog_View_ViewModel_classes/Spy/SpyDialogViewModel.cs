@@ -6,11 +6,8 @@ using System.Windows.Input;
 using TaskToolNet;
 using CLI;
 using RalroTia.Command;
-using RalroTia.DAL;
-using RalroTia.Info;
 using RalroTia.View;
 using RalroTia.ViewModel.Base;
-using RalroTia.WT_Functions.Debug;
 using Native;
 
 namespace RalroTia.ViewModel.Dialogs.Spy

@@ -1,9 +1,7 @@
 using System.Windows;
 using System.Windows.Input;
 using RalroTia.Properties;
-using RalroTia.Ast;
 using RalroTia.Command;
-using RalroTia.Interop.Commands;
 using RalroTia.ViewModel.Base;
 
 namespace RalroTia.ViewModel.Dialogs.Spy

@@ -3,11 +3,9 @@ using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Navigation;
-using RalroTia.NativeBroker.Broker;
+using RalroTia.NativeBroker;
 using RalroTia.ViewModel.Dialogs.Configure;
 using RalroTia.ViewModel.Dialogs.Recorder;
-using RalroTia.ViewModel.Main;
-using RalroTia.ViewModel.Main.Script;
 
 namespace RalroTia.View.Dialogs.Recorder
 {
@@ -29,10 +27,10 @@ namespace RalroTia.View.Dialogs.Recorder
 
         private void GrayOutUnv()
         {
-            if (!Native.IsIeBrowserInstalled()) IeRadioButton.IsEnabled = false;
-            if (!Native.ChromeInstalled()) ChromeRadioButton.IsEnabled = false;
-            if (!Native.FirefoxInstalled()) FirefoxRadioButton.IsEnabled = false;
-            if (!Native.EdgeBrowserInstalled()) EdgeRadioButton.IsEnabled = false;
+            if (!Broker.Native.IsIeBrowserInstalled()) IeRadioButton.IsEnabled = false;
+            if (!Broker.Native.ChromeInstalled()) ChromeRadioButton.IsEnabled = false;
+            if (!Broker.Native.FirefoxInstalled()) FirefoxRadioButton.IsEnabled = false;
+            if (!Broker.Native.EdgeBrowserInstalled()) EdgeRadioButton.IsEnabled = false;
         }
 
 

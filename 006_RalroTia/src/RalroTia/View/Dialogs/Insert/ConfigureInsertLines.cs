@@ -39,7 +39,7 @@ namespace RalroTia.ViewModel.Dialogs.Insert
         public IEnhancedCommand ToggleModsCommand => CommandFactory.GetCommand((parameter) =>
         {
             string param = parameter as string;
-            ACS mod = (param == "ctrl" ? ACS.IS_CONTROL : param == "alt" ? ACS.IS_ALT : ACS.IS_SHIFT);
+            ACS mod = (param == "ctrl" ? ACS.CTRL : param == "alt" ? ACS.ALT : ACS.SHIFT);
 
             _selectedKeyWithMods.ToggleModifier(mod);
             RaisePropertyChanged("KeyString");

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.Windows.Navigation;
 using System.Text.RegularExpressions;
 using System.Windows.Controls;
-using RalroTia.Resources;
 using TaskToolNet;
 
 namespace RalroTia.View.Dialogs.Wait

@@ -10,7 +10,7 @@ using System.Windows.Controls;
 
 namespace RalroTia.View.Dialogs.Wait
 {
-    public partial class KeySync_W : Window
+    public partial class KeySync_W : System.Windows.Window
     {
         public KeySync_W(ViewModel.Dialogs.Wait.Keyboard vm)
         {

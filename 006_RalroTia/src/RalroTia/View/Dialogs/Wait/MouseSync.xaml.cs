@@ -9,7 +9,7 @@ using System.Windows.Controls;
 
 namespace RalroTia.View.Dialogs.Wait
 {
-    public partial class MouseSync : Window
+    public partial class MouseSync : System.Windows.Window
     {
         public MouseSync(ViewModel.Dialogs.Wait.Mouse vm)
         {

@@ -6,7 +6,7 @@ using System.Windows.Controls;
 
 namespace RalroTia.View.Dialogs.Wait
 {
-    public partial class TimeSync_W : Window
+    public partial class TimeSync_W : System.Windows.Window
     {
         public TimeSync_W(ViewModel.Dialogs.Wait.Pause vm)
         {

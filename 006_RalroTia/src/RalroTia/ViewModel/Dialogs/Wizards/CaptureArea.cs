@@ -1,4 +1,3 @@
-using NativeWrapper;
 using System;
 using System.Windows.Input;
 using RalroTia.Command;

@@ -1,4 +1,3 @@
-using NativeWrapper;
 using System;
 using System.Collections.Generic;
 using System.IO;

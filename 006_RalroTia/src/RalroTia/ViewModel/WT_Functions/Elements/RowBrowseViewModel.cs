@@ -10,11 +10,11 @@ namespace RalroTia.ViewModel.WT_Functions.Elements
         protected string m_filter;
         protected bool m_selFolder;
 
-        public RowBrowseViewModel(string description, string filter, bool selectFolder = false)
+        public RowBrowseViewModel(string description, string Filter = "", bool Folder = false)
         {
             this.Description = description;
-            this.m_filter = filter;
-            this.m_selFolder = selectFolder;
+            this.m_filter = Filter;
+            this.m_selFolder = Folder;
         }
 
         public string Description { get; set; }

@@ -8,12 +8,12 @@ namespace RalroTia.ViewModel.WT_Functions.Elements
     {
         private bool _isToBeEncrypted = false;
 
-        public RowEditViewModel(string description, string type, bool isReturn = false, bool isToBeEncrypted = false)
+        public RowEditViewModel(string description, string type, bool Out = false, bool encrypt = false)
         {
             Description = description;
             Type = type;
-            _isReturn = isReturn;
-            _isToBeEncrypted = isToBeEncrypted;
+            _isReturn = Out;
+            _isToBeEncrypted = encrypt;
         }
 
         public string Description { get; set; }

@@ -13,7 +13,7 @@ namespace RalroTia.ViewModel.WT_Functions.Elements
         private string _selectedItem = string.Empty;
         private SpySelectionMode _spyMode;
 
-        public RowSpyViewModel(string description, SpySelectionMode spyMode)
+        public RowSpyViewModel(string description, SpySelectionMode spyMode = SpySelectionMode.Window)
         {
             this.Description = description;
             this._spyMode = spyMode;

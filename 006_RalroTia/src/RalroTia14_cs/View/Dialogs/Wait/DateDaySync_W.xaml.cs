@@ -11,7 +11,7 @@ namespace RalroTia.View.Dialogs.Wait {
     /// <summary>
     /// Interaction logic for DateDaySync_W.xaml
     /// </summary>
-    public partial class DateDaySync_W : Window {
+    public partial class DateDaySync_W : System.Windows.Window {
 
         public DateDaySync_W(Date vm) {
 

@@ -7,7 +7,7 @@ namespace RalroTia.View.Dialogs.Wait {
     /// <summary>
     /// Interaction logic for ImgSyncPreview_W.xaml
     /// </summary>
-    public partial class ImgSyncPreview_W : Window {
+    public partial class ImgSyncPreview_W : System.Windows.Window {
 
         public ImgSyncPreview_W(ImagePreviewViewModel vm) {
             InitializeComponent();

@@ -9,7 +9,7 @@ namespace RalroTia.View.Dialogs.Wait {
     /// <summary>
     /// Interaction logic for OCRSync_W.xaml
     /// </summary>
-    public partial class OCRSync_W : Window {
+    public partial class OCRSync_W : System.Windows.Window {
 
         public OCRSync_W(OcrSync ocrSync) {
             InitializeComponent();

@@ -7,7 +7,7 @@ namespace RalroTia.View.Dialogs.Wait {
     /// <summary>
     /// Interaction logic for TextSync_AskForOCR.xaml
     /// </summary>
-    public partial class TextSync_AskForOCR : Window {
+    public partial class TextSync_AskForOCR : System.Windows.Window {
         
         public TextSync_AskForOCR(AskForOcr askForOcr) {
             InitializeComponent();

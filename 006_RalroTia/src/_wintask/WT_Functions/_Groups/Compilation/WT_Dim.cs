@@ -3,8 +3,6 @@ using RalroTia.ViewModel.Base;
 
 namespace RalroTia.ViewModel.WT_Functions.Groups.Compilation
 {
-    using Model.WinTask;
-
     class WT_Dim : _Compilation
     {
         #region public functions

@@ -4,10 +4,6 @@ using RalroTia.ViewModel.WT_Functions.Elements;
 
 namespace RalroTia.ViewModel.WT_Functions.Groups.Compilation
 {
-    using Model;
-    using Model.WinTask;
-    using Singletons;
-
     class WT_Include : _Compilation
     {
         #region public functions

@@ -1,6 +1,4 @@
 using RalroTia.Command;
-using RalroTia.Helper;
-using RalroTia.Model;
 using RalroTia.View;
 using RalroTia.ViewModel.Base;
 using RalroTia.ViewModel.Dialogs.Capture;
@@ -9,11 +7,6 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Windows.Interop;
 using System.Windows.Automation;
-using WinTaskApi.Events;
-using NativeWrapper;
-using WinTaskApi.Captures;
-using RalroTia.Wpf.Controls;
-
 namespace RalroTia.ViewModel.Dialogs.Capture
 {
     /// <summary>

@@ -20,9 +20,9 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.Capture
         {
             if (CurrentWorkspace != null)
             {
-                System.Windows.Application.Current.MainWindow.Hide();
+                global::System.Windows.Application.Current.MainWindow.Hide();
                 new CaptureOCR(CurrentWorkspace);
-                System.Windows.Application.Current.MainWindow.Show();
+                global::System.Windows.Application.Current.MainWindow.Show();
             }
         }
     }

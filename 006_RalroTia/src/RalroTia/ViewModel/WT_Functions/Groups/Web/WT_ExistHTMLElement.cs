@@ -1,6 +1,4 @@
 using RalroTia.ViewModel.WT_Functions.Elements;
-using RalroTia.ViewModel.WT_Functions.Groups.Globals;
-
 namespace RalroTia.ViewModel.WT_Functions.Groups.Web
 {
 	class WT_ExistHTMLElement : _Web

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Input;
-using WinTaskAutomation;
 using RalroTia.Command;
 using RalroTia.View.Dialogs.Capture;
 

@@ -1,5 +1,3 @@
-using Library = TaskToolNet.Library;
-using CLI = TaskToolNet.Interpreter;
 namespace RalroTia.ViewModel.WT_Functions.Groups.System
 {
     class WT_GetWindowChildrenList : _System

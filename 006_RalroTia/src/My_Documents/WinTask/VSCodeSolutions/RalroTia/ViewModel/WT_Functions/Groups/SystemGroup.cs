@@ -5,9 +5,6 @@ using Xceed.Wpf.AvalonDock.Layout;
 using RalroTia.ViewModel.Base;
 using RalroTia.ViewModel.Dialogs;
 using RalroTia.ViewModel.WT_Functions.Elements;
-using RalroTia.ViewModel.WT_Functions.Wizards;
-using WinTask;
-using WinTask.Data;
 using WF = System.Windows.Forms;
 using System.Security.Policy;
 

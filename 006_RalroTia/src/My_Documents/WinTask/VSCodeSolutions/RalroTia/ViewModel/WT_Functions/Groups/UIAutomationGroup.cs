@@ -4,9 +4,7 @@ using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock.Layout;
 using RalroTia.ViewModel.Base;
 using RalroTia.ViewModel.WT_Functions.Elements;
-using RalroTia.ViewModel.WT_Functions.Wizards;
 using RalroTia.ViewModel.Dialogs.Insert;
-using WinTask.Data;
 using WF = System.Windows.Forms;
 
 

@@ -4,10 +4,7 @@ using System.Windows.Controls;
 using Xceed.Wpf.AvalonDock.Layout;
 using RalroTia.ViewModel.Base;
 using RalroTia.ViewModel.WT_Functions.Elements;
-using RalroTia.ViewModel.WT_Functions.Wizards;
 using RalroTia.ViewModel.Dialogs.Insert;
-using WinTask.Data;
-
 namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
 {
     // InputBoxSecret$
