@@ -93,7 +93,15 @@ namespace RalroTia.Settings
 
         public static void SetValuesForNativeBroker(RecordSettingsBroker target)
         {
-            // TODO fill once the broker's members are known
+            target.LowLevelRecording = LowLevelRecording;
+            target.RecordMouseMove = RecordMouseMove;
+            target.EnableUIAutoRecording = EnableUIAutoRecording;
+            target.EncryptWebPasswords = EncryptWebPasswords;
+            target.NewScriptUnicode = NewScriptUnicode;
+            target.InsertPauseFunctions = InsertPauseFunctions;
+            target.MinimumWaitTime = MinimumWaitTime;
+            target.EnableInsertLines = EnableInsertLines;
+            target.InsertLinesKey = InsertLinesKey;
         }
     }
 }

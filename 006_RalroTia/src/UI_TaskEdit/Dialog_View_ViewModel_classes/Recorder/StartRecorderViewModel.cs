@@ -2,7 +2,7 @@ using Microsoft.Win32;
 using System.Windows;
 using System.Windows.Input;
 using TaskToolNet;
-using Native;
+using RalroTia.Native;
 using RalroTia.Settings;
 using RalroTia.View.Dialogs.Recorder;
 using RalroTia.ViewModel.Base;

@@ -8,8 +8,6 @@ using CLI;
 using RalroTia.Command;
 using RalroTia.View;
 using RalroTia.ViewModel.Base;
-using Native;
-
 namespace RalroTia.ViewModel.Dialogs.Spy
 {
     public class SpyDialogViewModel : ViewModelBase

@@ -1,5 +1,4 @@
 using System.Windows;
-using RalroTia.ViewModel.Dialogs.Wait;
 
 namespace RalroTia.View.Dialogs.Click
 {
@@ -8,7 +7,7 @@ namespace RalroTia.View.Dialogs.Click
     /// </summary>
     public partial class ClickOnText_AskForOCR : Window
     {
-        public ClickOnText_AskForOCR(AskForClickOcr vm)
+        public ClickOnText_AskForOCR(ViewModel.Dialogs.Wait.AskForClickOcr vm)
         {
             InitializeComponent();
             DataContext = vm;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 using RalroTia.Command;
-using Native;
 using RalroTia.ViewModel.Dialogs.Spy;
 using CLI;
 

@@ -1,5 +1,4 @@
 using CLI;
-using Native;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows;

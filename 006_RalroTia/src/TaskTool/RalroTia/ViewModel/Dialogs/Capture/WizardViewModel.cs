@@ -1,5 +1,4 @@
 using CLI;
-using Native;
 using System;
 using System.Collections.Generic;
 using System.Linq;

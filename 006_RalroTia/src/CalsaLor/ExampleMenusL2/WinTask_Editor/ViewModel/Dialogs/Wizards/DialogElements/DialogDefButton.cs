@@ -1,4 +1,3 @@
-using ICSharpCode.AvalonEdit.Snippets;
 using System;
 using RalroTia.Command;
 using RalroTia.View.Dialogs.Wizards.DialogElements;

@@ -1,0 +1,32 @@
+using RalroTia.Native;
+using RalroTia.Settings;
+using RalroTia.ViewModel.Tools;
+using TaskToolNet;
+using Xunit;
+
+namespace Program.Tests {
+    public class EditorBuildTests {
+        // Configure recorder: the insert-lines hot key picked with its modifiers and the options reach the
+        // settings that StartRecorderViewModel hands to the recorder (the registry write is a no-op here).
+        [Fact]
+        public void RecorderSettings_HotKeyAndOptionsReachTheRecorder() {
+            var key = new KeyInfo("<F5>", Win32Api.ACS.NONE, Win32Api.VK.F5);
+            key.ToggleModifier(Win32Api.ACS.CTRL);
+            key.ToggleModifier(Win32Api.ACS.SHIFT);
+            key.ToggleModifier(Win32Api.ACS.SHIFT);
+            Assert.Equal("<Ctrl <F5>>", key.ToString());
+
+            RecorderSettings.InsertLinesKey = key.VirtualKeyWithMods;
+            RecorderSettings.EnableInsertLines = true;
+            RecorderSettings.MinimumWaitTime = 3;
+            RecorderSettings.Write();
+
+            var broker = new RecordSettingsBroker();
+            RecorderSettings.SetValuesForNativeBroker(broker);
+            Assert.Equal(Win32Api.ACS.CTRL, (Win32Api.ACS)(broker.InsertLinesKey & Win32Api.ACSMASK));
+            Assert.Equal(Win32Api.VK.F5, (Win32Api.VK)(broker.InsertLinesKey & Win32Api.KEYMASK));
+            Assert.True(broker.EnableInsertLines);
+            Assert.Equal(3, broker.MinimumWaitTime);
+        }
+    }
+}
