@@ -8,6 +8,7 @@ using CLI;
 using RalroTia.Command;
 using RalroTia.View;
 using RalroTia.ViewModel.Base;
+
 namespace RalroTia.ViewModel.Dialogs.Spy
 {
     public class SpyDialogViewModel : ViewModelBase

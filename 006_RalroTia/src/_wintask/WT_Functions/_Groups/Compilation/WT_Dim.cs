@@ -3,6 +3,7 @@ using RalroTia.ViewModel.Base;
 
 namespace RalroTia.ViewModel.WT_Functions.Groups.Compilation
 {
+
     class WT_Dim : _Compilation
     {
         #region public functions

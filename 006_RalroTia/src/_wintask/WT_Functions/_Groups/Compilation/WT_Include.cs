@@ -4,6 +4,7 @@ using RalroTia.ViewModel.WT_Functions.Elements;
 
 namespace RalroTia.ViewModel.WT_Functions.Groups.Compilation
 {
+
     class WT_Include : _Compilation
     {
         #region public functions

@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Threading;
 using System.Windows.Interop;
 using System.Windows.Automation;
+
 namespace RalroTia.ViewModel.Dialogs.Capture
 {
     /// <summary>

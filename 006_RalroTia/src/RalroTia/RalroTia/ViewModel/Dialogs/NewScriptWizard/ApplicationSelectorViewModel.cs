@@ -1,6 +1,7 @@
 using RalroTia.ViewModel.Base;
 using RalroTia.Command;
 using System.Windows.Controls;
+
 namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
 {
     /// <summary>

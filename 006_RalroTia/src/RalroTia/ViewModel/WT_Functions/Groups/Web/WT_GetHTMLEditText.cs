@@ -1,4 +1,5 @@
 using RalroTia.ViewModel.WT_Functions.Elements;
+
 namespace RalroTia.ViewModel.WT_Functions.Groups.Web
 {
 	class WT_GetHTMLEditText : _Web

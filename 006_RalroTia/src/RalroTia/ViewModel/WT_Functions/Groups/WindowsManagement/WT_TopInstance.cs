@@ -1,4 +1,5 @@
 using RalroTia.ViewModel.WT_Functions.Elements;
+
 namespace RalroTia.ViewModel.WT_Functions.Groups.WindowsManagement
 {
 	class WT_TopInstance : _WindowsManagement

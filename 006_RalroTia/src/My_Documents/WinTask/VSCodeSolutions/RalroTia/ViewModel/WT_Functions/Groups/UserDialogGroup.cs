@@ -5,6 +5,7 @@ using Xceed.Wpf.AvalonDock.Layout;
 using RalroTia.ViewModel.Base;
 using RalroTia.ViewModel.WT_Functions.Elements;
 using RalroTia.ViewModel.Dialogs.Insert;
+
 namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
 {
     // InputBoxSecret$
