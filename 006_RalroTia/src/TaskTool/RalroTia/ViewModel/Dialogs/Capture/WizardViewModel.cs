@@ -1,12 +1,10 @@
 using CLI;
-using Native;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows;
 using System.Windows.Input;
-using WinTaskAutomation;
 using RalroTia.Command;
 using RalroTia.View.Dialogs.Capture;
 
