@@ -6,7 +6,8 @@
 //   both through CompilingFileCallback / CompilingStatusCallback ("success" when done);
 // - runner and debugger: there is no interpreter here; a run ends at once (ExecEndedCallback), the debugger
 //   walks the lines of the file it was set up with, stopping at the breakpoints it was sent;
-// - recorder: keeps its state and the settings it was given;
+// - recorder: keeps its state and the settings it was given; it records nothing (no hooks here), and a stop
+//   is reported to the editor over the editor's pipe ("recorderStopped"), as the native recorder does;
 // - picks that need a user and a screen (spy, window, area, image, text, coordinates, OCR, bitmap check)
 //   raise their event with an empty result: nothing picked, IntPtr.Zero, empty text, empty area.
 using System;
@@ -89,6 +90,11 @@ namespace CLI {
         public event SendEndSpyDelegate SendEndSpyEvent;
         public event SendImageInfoDelegate SendImageInfoEvent;
         public event SendTextDelegate SendTextEvent;
+        // the code the recorder records for the new-script wizard: nothing is recorded here
+        public event RecorderCodeDelegate RecorderCodeEvent;
+
+        /// <summary>The editor's pipe the recorder reports to (a setting, so that tests point it at their own pipe).</summary>
+        public string EditorPipeName { get; set; } = TaskToolNet.Constants.EDITOR_WND_PIPE_NAME;
 
         #region Licence and update
         public bool VerifyLicenseCheckDemo() { return false; }
@@ -264,7 +270,12 @@ namespace CLI {
         }
 
         public void StopRecord() {
+            bool wasRecording = m_recordState != RecordState.Stopped;
             m_recordState = RecordState.Stopped;
+            if (!wasRecording) return;
+            using (var client = new TaskToolNet.NamedPipeClient(EditorPipeName)) {
+                client.PostRequestMessage(new TaskToolNet.BinaryArchive().In("recorderStopped").GetData());
+            }
         }
         #endregion
 

@@ -24,6 +24,7 @@ public delegate void SendDescriptorDelegate(string windowDescriptor);
 public delegate void SendEndSpyDelegate();
 public delegate void SendImageInfoDelegate(IntPtr hBitmap, string windowDescriptor, ValueType rect);
 public delegate void SendTextDelegate(string text, string windowDescriptor, ValueType rect);
+public delegate void RecorderCodeDelegate(string code);
 
 /// <summary>The window the spy points at (IntPtr.Zero and empty texts when nothing was picked).</summary>
 public class Win32SpyInfo {

@@ -268,7 +268,9 @@ namespace RalroTia.ViewModel
         public void StopRecorderUi()
         {
             _recorderUiViewModel?.StopRecorderUi();
+            RecorderStopped?.Invoke();
         }
+        internal event Action RecorderStopped;  // a recording without toolbar (new-script wizard) learns its stop here
 
         public void DisplayInsertLinesDialog()
         {

@@ -52,6 +52,7 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
         {
             m_toolbar.Close();
             Application.Current.MainWindow.WindowState = WindowState.Normal;
+            Application.Current.MainWindow.IsEnabled = true;
         }
         #endregion
 

@@ -68,12 +68,12 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
 
         public void StopRecorderUi()
         {
-            _recorderToolbar.StopRecorderUi();
+            _recorderToolbar?.StopRecorderUi();
         }
 
         public void DisplayInsertLinesDialog()
         {
-            _recorderToolbar.DisplayInsertLinesDialog();
+            _recorderToolbar?.DisplayInsertLinesDialog();
         }
 
 

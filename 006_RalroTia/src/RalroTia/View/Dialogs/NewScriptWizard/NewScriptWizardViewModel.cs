@@ -66,9 +66,12 @@ namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
                     return setPath + "Shell(" + decorProg + decorParam + ", 1)";
                 }
 
-                return "";
+                return "StartBrowser(\"" + BrowserCode + "\", \"\"," + BrowserWindowState + ")";
             }
         }
+
+        private string BrowserCode => ApplicationSelectorViewModel.AppTypeStr[(int)ApplicationSelectorPage.ApplicationType];
+        private int BrowserWindowState => BrowserStartPage.OpenMaximized ? 3 : 1;
 
         private string decorateChr(string v)
         {
@@ -108,6 +111,8 @@ namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
             if (!writeCodeToFile(GeneratedShellCode))
                 return;
 
+            Workspace.s_broker.RecorderCodeEvent += S_broker_RecorderCodeEvent;
+            m_workspace.RecorderStopped += OnRecorderStopped;
             Workspace.s_broker.StartWizard((int)HWIZARD.HWIZARD_SCRIPT, WINTASK_EDITORTYPE.TASKTOOL);
 
             var recorderSettings = new Native.RecordSettingsBroker();
@@ -138,8 +143,26 @@ namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
             writeCodeToFile(code, true);
         }
 
+        // the recording is over: the script written is opened in the editor
+        private void OnRecorderStopped()
+        {
+            Workspace.s_broker.RecorderCodeEvent -= S_broker_RecorderCodeEvent;
+            m_workspace.RecorderStopped -= OnRecorderStopped;
+            Application.Current.MainWindow.WindowState = WindowState.Normal;
+            m_workspace.OpenFileInActiveDocument(ScriptNamingPage.ScriptFullPath, true);
+        }
+
         private bool RunProgramInShell()
         {
+            if (ApplicationSelectorPage.ApplicationType != AppType.WinApp)
+            {
+                IntPtr isBrowserWorking = TaskToolNet.MiscTools.AllocPtr(4);
+                TaskToolNet.MiscTools.WritePtrAsInt32(isBrowserWorking, 1);
+                bool started = Workspace.s_broker.StartBrowser(BrowserCode, "", BrowserWindowState, isBrowserWorking);
+                TaskToolNet.MiscTools.FreePtr(ref isBrowserWorking);
+                return started;
+            }
+
             string inDir = ApplicationStartPage.StartInFolderSelectionGroup.Content;
             string prog = ApplicationStartPage.ProgramSelectionGroup.Content;
             string param = ApplicationStartPage.DocumentSelectionGroup.Content;

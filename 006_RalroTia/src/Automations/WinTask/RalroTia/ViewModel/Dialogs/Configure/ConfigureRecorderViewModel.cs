@@ -52,6 +52,7 @@ public class ConfigureRecorderViewModel : ViewModelBase
         RecorderSettings.EnableInsertLines = EnableInsertLines;
         RecorderSettings.InsertLinesKey = _insertLinesKey;
         RecorderSettings.Write();
+        _hideStartRecDlg.UpdateRegistry();
 
         m_window.Close();
     }
