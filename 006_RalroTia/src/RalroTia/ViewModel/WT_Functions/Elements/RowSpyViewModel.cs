@@ -24,7 +24,7 @@ namespace RalroTia.ViewModel.WT_Functions.Elements
         public string SelectedItem
         {
             get { return this._selectedItem; }
-            set { this._selectedItem = value; this.RaisePropertyChanged("SelectedItem"); }
+            set { this._selectedItem = value?.TrimEnd('\r', '\n'); this.RaisePropertyChanged("SelectedItem"); } // the spy hands back its line: "desc"\n
         }
 
         public override string Content
