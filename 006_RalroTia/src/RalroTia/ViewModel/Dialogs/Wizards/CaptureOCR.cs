@@ -158,6 +158,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
                 m_indexLanguage = value;
                 Enum l = (Languages)Enum.GetValues(typeof(Languages)).GetValue(m_indexLanguage);
                 m_tessLang = CaptureAreaOCR.GetDescription(l);
+                RaisePropertyChanged(nameof(IndexLanguage));
             }
         }
     }

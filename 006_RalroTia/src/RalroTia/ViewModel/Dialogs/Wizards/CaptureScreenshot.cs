@@ -76,7 +76,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
             if (saveFileDlg.ShowDialog().GetValueOrDefault())
             {
                 FilePath = saveFileDlg.FileName;
-                RaisePropertyChanged("BitmapPath");
+                RaisePropertyChanged("FilePath");
             }
         }
 

@@ -18,7 +18,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
 		public string Cell
 		{
 			get { return cell; }
-			set { cell = value; RaisePropertyChanged("Celll"); }
+			set { cell = value; RaisePropertyChanged("Cell"); }
 		}
 
 		public string SelectedExcel { get; set; }

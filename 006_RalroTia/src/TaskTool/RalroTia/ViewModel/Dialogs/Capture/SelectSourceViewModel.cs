@@ -56,6 +56,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
 		{
 			WindowName = "\"" + info.m_strUseWindow + "\"";
 			CapturedEventType = EventType.Win32;
+			CapturedData = Workspace.s_broker.CaptureData(info.m_hSpiedWnd);
 			GridTagVisible = Visibility.Collapsed;
 		}
 

@@ -143,7 +143,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
         {
 			if (CurrentViewModel is SelectSourceViewModel)
             {
-                if (SelectSource.CapturedEventType == EventType.Uia)
+                if (SelectSource.CapturedEventType != EventType.Html)
                 {
                     FilterText.CapturedData = SelectSource.CapturedData;
                     CurrentViewModel = FilterText;
@@ -171,7 +171,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
             }
             else if (CurrentViewModel is FilterTextViewModel)
             {
-                if(SelectSource.CapturedEventType == EventType.Uia)
+                if(SelectSource.CapturedEventType != EventType.Html)
                 {
                     NextText = "Paste into the script";
                     SelectTextOutput.ExtractedData = FilterText.FilterCapturedData();
@@ -271,7 +271,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                         {
                             int start = FilterTable.SelectedColumns.First() + 1;
                             int end = FilterTable.SelectedColumns.Last() + 1;
-                            range = $"R{row}C{start}:R{row}C{end}";
+                            range = $"R{row + 1}C{start}:R{row + 1}C{end}";
                             int nextIndex = m_workspace.ActiveDocument.NextArrayIndex++;
                             code += $"\tret = CaptureTableHTML({ChangeSource.HtmlDescriptor},\"{range}\", tabcell_{nextIndex}$())\n";
                             captureTableHTMLArrays.Add($"tabcell_{nextIndex}$");
@@ -283,7 +283,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                         {
                             int start = FilterTable.SelectedRows.First() + 1;
                             int end = FilterTable.SelectedRows.Last() + 1;
-                            range = $"R{start}C{col}:R{end}C{col}";
+                            range = $"R{start}C{col + 1}:R{end}C{col + 1}";
                             int nextIndex = m_workspace.ActiveDocument.NextArrayIndex++;
                             code += $"\tret = CaptureTableHTML({ChangeSource.HtmlDescriptor},\"{range}\", tabcell_{nextIndex}$())\n";
                             captureTableHTMLArrays.Add($"tabcell_{nextIndex}$");
@@ -324,7 +324,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                         {
                             int start = FilterTable.SelectedColumns.First() + 1;
                             int end = FilterTable.SelectedColumns.Last() + 1;
-                            range = $"R{row}C{start}:R{row}C{end}";
+                            range = $"R{row + 1}C{start}:R{row + 1}C{end}";
                             int nextIndex = m_workspace.ActiveDocument.NextArrayIndex++;
                             code += $"\tret = CaptureTableHTML({ChangeSource.HtmlDescriptor},\"{range}\", tabcell_{nextIndex}$())\n";
                             string writecell = nextExcelCell(cell, false, writeRow);
@@ -341,7 +341,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                         {
                             int start = FilterTable.SelectedRows.First() + 1;
                             int end = FilterTable.SelectedRows.Last() + 1;
-                            range = $"R{start}C{col}:R{end}C{col}";
+                            range = $"R{start}C{col + 1}:R{end}C{col + 1}";
                             int nextIndex = m_workspace.ActiveDocument.NextArrayIndex++;
                             code += $"\tret = CaptureTableHTML({ChangeSource.HtmlDescriptor},\"{range}\", tabcell_{nextIndex}$())\n";
                             string writecell = nextExcelCell(cell, true, writeColumn);
@@ -382,7 +382,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                     NextText = "Next >";
                     CurrentViewModel = ChangeSource; ;
                 }
-                else if(SelectSource.CapturedEventType == EventType.Uia)
+                else
                 {
                     BackVisibility = Visibility.Collapsed;
                     CurrentViewModel = SelectSource;

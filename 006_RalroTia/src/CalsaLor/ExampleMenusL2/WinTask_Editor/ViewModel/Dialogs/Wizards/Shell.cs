@@ -73,26 +73,29 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
         public List<string> OpeningModeList { get => new List<string> { "Normal", "Minimized", "Maximized" }; }
 
         private string m_openingMode;
+        private string m_showMode;
         public string OpeningMode 
         { 
             get => m_openingMode;
             set
             {
                 m_openingMode = value;
+                m_showMode = value;
                 switch (value)
                 {
                     case "Normal":
-                        m_openingMode = "1";
+                        m_showMode = "1";
                         break;
                     case "Minimized":
-                        m_openingMode= "2";
+                        m_showMode = "2";
                         break;
                     case "Maximized":
-                        m_openingMode= "3";
+                        m_showMode = "3";
                         break;
                     default:
                        break;
                 }
+                RaisePropertyChanged("OpeningMode");
             }
         }
 
@@ -114,7 +117,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
                 {
                     paramsCode = decorateParams(param);
                 }
-                return $"{headerCode}Shell(" + programCode + paramsCode + $", {OpeningMode})";
+                return $"{headerCode}Shell(" + programCode + paramsCode + $", {m_showMode})";
             }
         }
 
