@@ -206,6 +206,9 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 			else return string.Format("\tInArea({0},{1},{2},{3})\n", m_rcCaptured.Left, m_rcCaptured.Top, m_rcCaptured.Height, m_rcCaptured.Width);
 		}
 
+		public ICommand PreviewCommand { get { return CommandFactory.GetCommand(OnPreview, p => m_bitmap != null); } }
+		private void OnPreview(object parameter) { new ImagePreviewViewModel(m_bitmap); }
+
 		private void showBitmap()
 		{
 			using (Stream s = new MemoryStream())
