@@ -25,7 +25,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
         
         #region DayOfWeekCommand
         public ICommand DayOfWeekCommand => CommandFactory.GetCommand(OnDayOfWeek);
-        private string dayOfWeek;
+        private string dayOfWeek = "Monday";
         private void OnDayOfWeek(object parameter)
         {
             dayOfWeek = (string)parameter;

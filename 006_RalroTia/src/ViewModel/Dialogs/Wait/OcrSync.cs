@@ -78,6 +78,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
             {
                 m_indexLanguage = value;
                 m_tessLang = CaptureAreaOCR.GetDescription((Languages)Enum.GetValues(typeof(Languages)).GetValue(m_indexLanguage));
+                RaisePropertyChanged("IndexLanguage");
             }
         }
 

@@ -40,8 +40,9 @@ namespace RalroTia.View.Dialogs.Wait
         }
         private void NumberValidationTextBoxAccuracy(object sender, TextCompositionEventArgs e)
         {
-            var regex = new Regex("[1-9]|[1-9][0-9]|100");
-            e.Handled = regex.IsMatch(e.Text);
+            var regex = new Regex("^([1-9]|[1-9][0-9]|100)$");
+            var box = (TextBox)sender;
+            e.Handled = !regex.IsMatch(box.Text.Remove(box.SelectionStart, box.SelectionLength).Insert(box.SelectionStart, e.Text));
         }
 
         private void title_MouseDown(object sender, MouseButtonEventArgs e)

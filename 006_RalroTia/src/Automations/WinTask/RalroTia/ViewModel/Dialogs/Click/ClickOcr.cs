@@ -208,6 +208,7 @@ public class ClickOcr : ViewModelBase
         {
             m_indexLanguage = value;
             m_tessLang = CaptureAreaOCR.GetDescription((Enum)Enum.GetValues(typeof(Languages)).GetValue(m_indexLanguage));
+            RaisePropertyChanged("IndexLanguage");
         }
     }
 
