@@ -1,8 +1,9 @@
 // Stand-in for AvalonDock's DockingManager (the package is not served here): plain and working, not a
 // docking engine. It lays out its Layout (LayoutRoot > LayoutPanel...) in grids with splitters:
 // - the LayoutDocumentPane shows DocumentsSource as tabs: the header is the item's Title, the content the
-//   item itself (so implicit DataTemplates by DataType give the views); selecting a tab sets ActiveContent,
-//   and setting ActiveContent to a document selects its tab;
+//   item itself (so implicit DataTemplates by DataType give the views); each document keeps its own view,
+//   made when its tab is first shown, for as long as it is in DocumentsSource; selecting a tab sets
+//   ActiveContent, and setting ActiveContent to a document selects its tab;
 // - the LayoutAnchorablePanes show the AnchorablesSource items whose IsVisible property is true: item i goes
 //   to the i-th anchorable pane of the layout (in document order), items past the last pane to the last one
 //   (as tabs); a pane with no visible item is hidden. A pane in a horizontal panel is DockWidth wide, in a
@@ -26,7 +27,7 @@ namespace Xceed.Wpf.AvalonDock {
     public class DockingManager : Control {
         public static readonly DependencyProperty DocumentsSourceProperty = DependencyProperty.Register(
             "DocumentsSource", typeof(IEnumerable), typeof(DockingManager),
-            new FrameworkPropertyMetadata(null, (DependencyObject d, DependencyPropertyChangedEventArgs e) => ((DockingManager)d)._documents.ItemsSource = (IEnumerable)e.NewValue));
+            new FrameworkPropertyMetadata(null, (DependencyObject d, DependencyPropertyChangedEventArgs e) => ((DockingManager)d).OnDocumentsSourceChanged((IEnumerable)e.OldValue, (IEnumerable)e.NewValue)));
 
         public static readonly DependencyProperty AnchorablesSourceProperty = DependencyProperty.Register(
             "AnchorablesSource", typeof(IEnumerable), typeof(DockingManager),
@@ -49,6 +50,7 @@ namespace Xceed.Wpf.AvalonDock {
         private readonly TabControl _documents;
         private readonly List<PaneView> _panes = new List<PaneView>();
         private readonly HashSet<INotifyPropertyChanged> _watchedItems = new HashSet<INotifyPropertyChanged>();
+        private readonly Dictionary<object, TabItem> _documentTabs = new Dictionary<object, TabItem>();
         private LayoutRoot _layout;
         private bool _documentsPlaced;
 
@@ -56,9 +58,9 @@ namespace Xceed.Wpf.AvalonDock {
             _root.SetBinding(Border.BackgroundProperty, new Binding("Background") { Source = this });
             AddVisualChild(_root);
             AddLogicalChild(_root);
-            _documents = new TabControl { ItemTemplate = TitleTemplate() };
+            _documents = new TabControl();
             _documents.SelectionChanged += (object sender, SelectionChangedEventArgs e) => {
-                if (e.OriginalSource == _documents) SetCurrentValue(ActiveContentProperty, _documents.SelectedItem);
+                if (e.OriginalSource == _documents) SetCurrentValue(ActiveContentProperty, (_documents.SelectedItem as TabItem)?.Header);
             };
             BuildLayout();
         }
@@ -107,8 +109,41 @@ namespace Xceed.Wpf.AvalonDock {
         }
 
         private void OnActiveContentChanged(object content) {
-            if (content != null && _documents.Items.Contains(content)) _documents.SelectedItem = content;
+            if (content != null && _documentTabs.TryGetValue(content, out TabItem tab)) _documents.SelectedItem = tab;
         }
+
+        #region Documents
+        private void OnDocumentsSourceChanged(IEnumerable oldSource, IEnumerable newSource) {
+            if (oldSource is INotifyCollectionChanged oldCollection) oldCollection.CollectionChanged -= OnDocumentsCollectionChanged;
+            if (newSource is INotifyCollectionChanged newCollection) newCollection.CollectionChanged += OnDocumentsCollectionChanged;
+            UpdateDocuments();
+        }
+
+        private void OnDocumentsCollectionChanged(object sender, NotifyCollectionChangedEventArgs e) {
+            UpdateDocuments();
+        }
+
+        // One tab per document, in the source's order; a tab (and the view in it) lives as long as its document.
+        private void UpdateDocuments() {
+            List<object> items = DocumentsSource?.Cast<object>().ToList() ?? new List<object>();
+            foreach (object gone in _documentTabs.Keys.Where(d => !items.Contains(d)).ToList()) {
+                _documents.Items.Remove(_documentTabs[gone]);
+                _documentTabs.Remove(gone);
+            }
+            for (int i = 0; i < items.Count; i++) {
+                if (!_documentTabs.TryGetValue(items[i], out TabItem tab)) {
+                    // the view's DataContext is the document itself, also while its tab is not shown
+                    var view = new ContentPresenter { Content = items[i], DataContext = items[i] };
+                    _documentTabs[items[i]] = tab = new TabItem { Header = items[i], HeaderTemplate = TitleTemplate(), Content = view };
+                }
+                if (_documents.Items.IndexOf(tab) != i) {
+                    _documents.Items.Remove(tab);
+                    _documents.Items.Insert(i, tab);
+                }
+            }
+            if (_documents.SelectedItem == null) OnActiveContentChanged(ActiveContent);
+        }
+        #endregion
 
         #region Layout
         private void BuildLayout() {

@@ -1,6 +1,7 @@
 // Stand-in for AvalonEdit's TextEditor control (the package is not served here): the plainest working editor.
 // It shows its TextArea (a TextBox kept in step with Document), with a plain line-number margin when
 // ShowLineNumbers is on. Document is a dependency property, so XAML can bind it: Document="{Binding Document}".
+// SyntaxHighlighting colors the text with a definition (in XAML by its registered name: SyntaxHighlighting="SRC").
 using System.Collections;
 using System.Windows;
 using System.Windows.Controls;
@@ -9,6 +10,7 @@ using System.Windows.Markup;
 using System.Windows.Media;
 using ICSharpCode.AvalonEdit.Document;
 using ICSharpCode.AvalonEdit.Editing;
+using ICSharpCode.AvalonEdit.Highlighting;
 
 [assembly: XmlnsDefinition("http://icsharpcode.net/sharpdevelop/avalonedit", "ICSharpCode.AvalonEdit")]
 
@@ -21,6 +23,10 @@ namespace ICSharpCode.AvalonEdit {
         public static readonly DependencyProperty ShowLineNumbersProperty = DependencyProperty.Register(
             "ShowLineNumbers", typeof(bool), typeof(TextEditor),
             new FrameworkPropertyMetadata(false, (DependencyObject d, DependencyPropertyChangedEventArgs e) => ((TextEditor)d).OnShowLineNumbersChanged((bool)e.NewValue)));
+
+        public static readonly DependencyProperty SyntaxHighlightingProperty = DependencyProperty.Register(
+            "SyntaxHighlighting", typeof(IHighlightingDefinition), typeof(TextEditor),
+            new FrameworkPropertyMetadata(null, (DependencyObject d, DependencyPropertyChangedEventArgs e) => ((TextEditor)d).TextArea.SetHighlighting((IHighlightingDefinition)e.NewValue)));
 
         private LineNumberMargin _lineNumberMargin;
 
@@ -44,6 +50,11 @@ namespace ICSharpCode.AvalonEdit {
         public bool ShowLineNumbers {
             get { return (bool)GetValue(ShowLineNumbersProperty); }
             set { SetValue(ShowLineNumbersProperty, value); }
+        }
+
+        public IHighlightingDefinition SyntaxHighlighting {
+            get { return (IHighlightingDefinition)GetValue(SyntaxHighlightingProperty); }
+            set { SetValue(SyntaxHighlightingProperty, value); }
         }
 
         public string Text {

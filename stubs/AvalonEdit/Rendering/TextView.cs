@@ -1,12 +1,19 @@
 // Stand-in for AvalonEdit's TextView and background renderers (the package is not served here).
 // The text itself is shown by the TextBox of the TextArea; the TextView lies under it, over the same area,
 // and draws what its background renderers draw (e.g. the current line's highlight) behind the text.
+// With a highlighting it also draws the text of the visible lines in their colors, each word where the
+// TextBox lays it out (the TextBox's own text is transparent then). Colors only: a weight or style would
+// change the widths the TextBox measured.
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Documents;
 using System.Windows.Media;
 using ICSharpCode.AvalonEdit.Document;
+using ICSharpCode.AvalonEdit.Highlighting;
 
 namespace ICSharpCode.AvalonEdit.Rendering {
     public enum KnownLayer {
@@ -23,6 +30,10 @@ namespace ICSharpCode.AvalonEdit.Rendering {
 
     public class TextView : FrameworkElement {
         private readonly TextBox _textBox;
+        private readonly Dictionary<string, Brush> _brushes = new Dictionary<string, Brush>();
+        private IHighlightingDefinition _highlighting;
+        private string _highlightedText;
+        private List<HighlightedSection> _sections;
 
         internal TextView(TextBox textBox) {
             _textBox = textBox;
@@ -36,6 +47,15 @@ namespace ICSharpCode.AvalonEdit.Rendering {
 
         /// <summary>The document shown.</summary>
         public TextDocument Document { get; internal set; }
+
+        internal IHighlightingDefinition Highlighting {
+            get { return _highlighting; }
+            set {
+                _highlighting = value;
+                _highlightedText = null;
+                InvalidateVisual();
+            }
+        }
 
         public void InvalidateLayer(KnownLayer knownLayer) {
             InvalidateVisual();
@@ -56,6 +76,60 @@ namespace ICSharpCode.AvalonEdit.Rendering {
             foreach (IBackgroundRenderer renderer in BackgroundRenderers) {
                 renderer.Draw(this, drawingContext);
             }
+            if (_highlighting != null && Document != null) DrawHighlightedText(drawingContext);
+        }
+
+        private void DrawHighlightedText(DrawingContext drawingContext) {
+            string text = Document.Text;
+            if (!ReferenceEquals(text, _highlightedText)) {
+                _sections = HighlightingEngine.Highlight(_highlighting.MainRuleSet, text);
+                _highlightedText = text;
+            }
+            int first = _textBox.GetFirstVisibleLineIndex(), last = _textBox.GetLastVisibleLineIndex();
+            if (first < 0 || last < 0) return;
+            Brush foreground = TextElement.GetForeground(this);
+            var typeface = new Typeface(_textBox.FontFamily, _textBox.FontStyle, _textBox.FontWeight, _textBox.FontStretch);
+            double pixelsPerDip = VisualTreeHelper.GetDpi(this).PixelsPerDip;
+            for (int i = first; i <= last && i < Document.LineCount; i++) {
+                DocumentLine line = Document.Lines[i];
+                var brushes = new Brush[line.Length];
+                foreach (HighlightedSection section in _sections) {
+                    int start = System.Math.Max(section.Offset, line.Offset), end = System.Math.Min(section.Offset + section.Length, line.EndOffset);
+                    Brush brush = BrushOf(section.Color.Foreground);
+                    for (int c = start; c < end && brush != null; c++) brushes[c - line.Offset] = brush;
+                }
+                // each run of one color without white space, where the TextBox put its first character
+                for (int j = 0; j < line.Length; ) {
+                    if (char.IsWhiteSpace(text[line.Offset + j])) {
+                        j++;
+                        continue;
+                    }
+                    int k = j + 1;
+                    while (k < line.Length && !char.IsWhiteSpace(text[line.Offset + k]) && brushes[k] == brushes[j]) k++;
+                    Rect r = _textBox.GetRectFromCharacterIndex(line.Offset + j);
+                    if (!r.IsEmpty) {
+                        var run = new FormattedText(text.Substring(line.Offset + j, k - j), CultureInfo.CurrentCulture, FlowDirection.LeftToRight,
+                            typeface, _textBox.FontSize, brushes[j] ?? foreground, pixelsPerDip);
+                        drawingContext.DrawText(run, _textBox.TranslatePoint(r.TopLeft, this));
+                    }
+                    j = k;
+                }
+            }
+        }
+
+        // the brush a color of the .xshd names ("Green", "#FF8000"); null when it names none
+        private Brush BrushOf(string color) {
+            if (string.IsNullOrEmpty(color)) return null;
+            if (!_brushes.TryGetValue(color, out Brush brush)) {
+                try {
+                    brush = (Brush)new BrushConverter().ConvertFromInvariantString(color);
+                    brush.Freeze();
+                } catch (System.Exception) {
+                    brush = null;
+                }
+                _brushes[color] = brush;
+            }
+            return brush;
         }
     }
 }

@@ -205,6 +205,8 @@ namespace RalroTia.View
         private void InitRecentFiles()
         {
             MenuItem recentItems = this.Main_Menu_Recent_Files;
+            recentItems.Items.Clear();
+            recentItems.IsEnabled = true;
             RegistryFileList recentFiles = new RegistryFileList("TaskEdit", "Recent File List", 9);
             List<string> items = recentFiles.GetRecentPaths();
             bool emptyFile = true;
@@ -222,6 +224,13 @@ namespace RalroTia.View
             {
                 recentItems.IsEnabled = false;
             }
+        }
+
+        // the File menu shows the recent files as they are now (opening and saving update the list)
+        private void FileMenu_SubmenuOpened(object sender, RoutedEventArgs e)
+        {
+            if (e.OriginalSource == sender)
+                InitRecentFiles();
         }
 
         public void OpenRecentFile(object sender, RoutedEventArgs e)
@@ -346,14 +355,15 @@ namespace RalroTia.View
         // window closing handler
         private void Window_Closing(object sender, CancelEventArgs e)
         {
-            // shut down pipe server
-            _pipeServer?.Shutdown();
-
             // save window settings
             SavePersistentSettings();
 
             if (this.DataContext is IClosing viewModel)
                 e.Cancel = !viewModel.OnClosing();
+
+            // shut down pipe server, unless the close was cancelled
+            if (!e.Cancel)
+                _pipeServer?.Shutdown();
         }
         #endregion
 

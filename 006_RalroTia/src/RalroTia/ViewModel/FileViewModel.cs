@@ -116,6 +116,7 @@ namespace RalroTia.ViewModel
                 if (_document != value)
                 {
                     _document = value;
+                    if (_document != null) _document.TextChanged += Document_TextChanged;
                     RaisePropertyChanged("Document");
                     IsDirty = true;
                 }
@@ -168,6 +169,9 @@ namespace RalroTia.ViewModel
             TextEditor.SetFocus();
             IsDirty = true;
         }
+
+        // an edit typed in the view (or made through the document) marks the file as changed
+        private void Document_TextChanged(object sender, EventArgs e) => IsDirty = true;
 
         public void MoveCaretToEnd() => TextEditor.SetCaretOffset(Document.TextLength);
 
@@ -354,7 +358,7 @@ namespace RalroTia.ViewModel
         internal void GoToLine(int ln)
         {
             TextDocument doc = TextEditor.GetDocument();
-            if (ln < 2 || ln > doc.LineCount) return;
+            if (ln < 1 || ln > doc.LineCount) return;
 
             int targetIndex = ln - 1;
             TextEditor.SetCaretOffset(TextEditor.GetCaretForLine(targetIndex));
@@ -430,6 +434,7 @@ namespace RalroTia.ViewModel
                     using (StreamReader reader = FileReader.OpenStream(fs, Encoding.UTF8))
                     {
                         _document = new ICSharpCode.AvalonEdit.Document.TextDocument(reader.ReadToEnd());
+                        _document.TextChanged += Document_TextChanged;
                     }
                 }
                 FilePath = path;
@@ -510,11 +515,15 @@ namespace RalroTia.ViewModel
 
         private void OnClose(object parameter)
         {
+            _workspace.OnCloseFile(this);
+        }
+
+        // the workspace stops the autosave once the file is really closed (not when the close is cancelled)
+        internal void StopAutosave()
+        {
             _autosaveWorker.CancelAsync();
 
             _autosaveWorker.Dispose();
-
-            _workspace.OnCloseFile(this);
         }
         public bool IsSrcFile => Caption.TrimEnd("*".ToArray()).ToLower().EndsWith(Constants.WINTASK_SCRIPT_FILE_EXT);
 

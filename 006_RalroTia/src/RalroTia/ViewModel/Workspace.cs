@@ -166,7 +166,7 @@ namespace RalroTia.ViewModel
                 {
                     message += "\r\n";
                 }
-                UpdateCompilerOutput(_outputView.Text + message); 
+                UpdateCompilerOutput(ToolOutputView.Text + message); 
             }
         }
 
@@ -810,6 +810,7 @@ namespace RalroTia.ViewModel
                 {
                     // save document
                     this.Save(fileToClose);
+                    if (fileToClose.IsDirty) return false; // save cancelled or failed: keep the file open
                 }
 
                 // give focus back to main window (dialog window takes focus and does not call Deactivate on your MainWindow)
@@ -818,6 +819,7 @@ namespace RalroTia.ViewModel
 
             // remove document from workspace
             _files.Remove(fileToClose);
+            fileToClose.StopAutosave();
             if (removeFromRestoreOpenedFiles)
             {
                 _restoreOpenedFileList.Remove(fileToClose.FilePath);
@@ -957,7 +959,7 @@ namespace RalroTia.ViewModel
         }
         private void UpdateCompilerOutput(string str)
         {
-            _outputView.Text = str;
+            ToolOutputView.Text = str;
         }
         #endregion  // CompileCommand:
 
@@ -977,6 +979,8 @@ namespace RalroTia.ViewModel
             {
                 Console.WriteLine("compilation successful! - > start the execution");
                 Application.Current.MainWindow.WindowState = WindowState.Minimized;
+                m_sendExecEndedDelegate = new SendExecEndedDelegate(this.OnExecutionEnd);
+                s_broker.ExecEndedCallback = m_sendExecEndedDelegate;
                 s_broker.ExecuteOnly(filepath);
             }
             else
@@ -1154,8 +1158,8 @@ namespace RalroTia.ViewModel
             {
                 setupDebug();
             }
-            s_broker.StartDebug();
             s_broker.AddRunToCursorBreakpoint(ActiveDocument.TextEditor.GetCurrentLine(), ActiveDocument.FilePath);
+            s_broker.StartDebug();
         }
         #endregion  // DebugCommand:
 

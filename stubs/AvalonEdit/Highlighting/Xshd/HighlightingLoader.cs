@@ -3,8 +3,9 @@
 // <Keywords color=".."><Word>..</Word></Keywords>, <Rule color="..">regex</Rule>,
 // <Span color=".." begin=".." end=".." ruleSet=".."> or <Span><Begin>..</Begin><End>..</End><RuleSet/></Span>,
 // <Import ruleSet=".."/>) into a definition: each Keywords element becomes one rule whose Regex matches
-// any of its words; a span without an end runs to the end of its line. A rule set named "Def/Set" is
-// taken from the definition "Def" that the resolver finds. Plain .NET only: no WPF type is touched.
+// any of its words; a span without an end, or one not multiline="true" whose end is not on its line, runs to
+// the end of its line. A rule set named "Def/Set" is taken from the definition "Def" that the resolver finds.
+// Plain .NET only: no WPF type is touched.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -81,7 +82,7 @@ namespace ICSharpCode.AvalonEdit.Highlighting.Xshd {
                 if (string.IsNullOrEmpty(begin)) throw new XmlException("A Span needs a begin.");
                 var span = new HighlightingSpan {
                     StartExpression = new Regex(begin, options),
-                    EndExpression = new Regex(string.IsNullOrEmpty(end) ? "$" : end, options),
+                    EndExpression = new Regex(string.IsNullOrEmpty(end) ? "$" : (bool?)element.Attribute("multiline") == true ? end : "(?:" + end + ")|$", options),
                     SpanColor = ColorOf(element)
                 };
                 XElement inner = Children(element, "RuleSet").FirstOrDefault();

@@ -66,7 +66,6 @@ namespace RalroTia.ViewModel.Dialogs.FontSettings
 
             startvalue = double.Parse(FontSize);
 
-            TaskToolNet.RegistryValue<string>.WriteToRegistry(Microsoft.Win32.Registry.CurrentUser, TaskToolNet.RegistryLocations.GetGlobalRegKey(), "FontFamily", SelectedOption);
             SelectedOption = TaskToolNet.RegistryValue<string>.ReadFromRegistry(Microsoft.Win32.Registry.CurrentUser, TaskToolNet.RegistryLocations.GetGlobalRegKey(), "FontFamily", "Arial");
 
             _filesindow.ShowDialog();

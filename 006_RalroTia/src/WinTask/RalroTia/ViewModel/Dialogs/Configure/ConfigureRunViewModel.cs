@@ -97,7 +97,7 @@ public class ConfigureRunViewModel : ViewModelBase
     public string EdgeOffsetY
     {
         get { return m_EdgeOffsetY; }
-        set { m_EdgeOffsetY = value; RaisePropertyChanged("EdgeOffsetX"); }
+        set { m_EdgeOffsetY = value; RaisePropertyChanged("EdgeOffsetY"); }
     }
     public string SpyEdgeOffsetX
     {
