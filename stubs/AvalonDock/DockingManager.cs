@@ -108,8 +108,12 @@ namespace Xceed.Wpf.AvalonDock {
             return new DataTemplate { VisualTree = title };
         }
 
+        // The document's view is laid out at once, so that whoever activated it can use it right away.
         private void OnActiveContentChanged(object content) {
-            if (content != null && _documentTabs.TryGetValue(content, out TabItem tab)) _documents.SelectedItem = tab;
+            if (content != null && _documentTabs.TryGetValue(content, out TabItem tab)) {
+                _documents.SelectedItem = tab;
+                _documents.UpdateLayout();
+            }
         }
 
         #region Documents

@@ -167,7 +167,7 @@ namespace RalroTia.View
         #region MainMenu Button Clicks
         private void Help_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("http://hub.product-vendor.example/newticket");
+            MiscTools.NavigateUrl("http://hub.product-vendor.example/newticket");
         }
 
 
@@ -312,27 +312,27 @@ namespace RalroTia.View
         #region WT Links
         private void Support_MenuItem_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://www.product-vendor.example/support/");
+            MiscTools.NavigateUrl("https://www.product-vendor.example/support/");
         }
 
         private void Account_MenuItem_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://hub.product-vendor.example/profile");
+            MiscTools.NavigateUrl("https://hub.product-vendor.example/profile");
         }
 
         private void ChromeExtensionLink(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://chrome.google.com/webstore/detail/quavevan-browser-automatio/gnhgcclmfjjfkdjnpnlgdnkdiegckbbk");
+            MiscTools.NavigateUrl("https://chrome.google.com/webstore/detail/quavevan-browser-automatio/gnhgcclmfjjfkdjnpnlgdnkdiegckbbk");
         }
 
         private void EdgeExtensionLink(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://microsoftedge.microsoft.com/addons/detail/quavevan-browser-automatio/pkclfiffkacogmcpbppdbmhhgapefahc");
+            MiscTools.NavigateUrl("https://microsoftedge.microsoft.com/addons/detail/quavevan-browser-automatio/pkclfiffkacogmcpbppdbmhhgapefahc");
         }
 
         private void FirefoxExtensionLink(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://addons.mozilla.org/en-US/firefox/addon/quavevan/");
+            MiscTools.NavigateUrl("https://addons.mozilla.org/en-US/firefox/addon/quavevan/");
         }
         #endregion
 
@@ -348,7 +348,7 @@ namespace RalroTia.View
 
         private void Hyperlink_RequestWindowsTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            MiscTools.NavigateUrl(e.Uri.ToString());
         }
 
         #region ---------------- Event: Closing ----------------
