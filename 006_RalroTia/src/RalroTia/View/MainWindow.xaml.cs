@@ -167,7 +167,7 @@ namespace RalroTia.View
         #region MainMenu Button Clicks
         private void Help_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("http://hub.product-vendor.example/newticket");
+            MiscTools.NavigateUrl("http://hub.product-vendor.example/newticket");
         }
 
 
@@ -205,6 +205,8 @@ namespace RalroTia.View
         private void InitRecentFiles()
         {
             MenuItem recentItems = this.Main_Menu_Recent_Files;
+            recentItems.Items.Clear();
+            recentItems.IsEnabled = true;
             RegistryFileList recentFiles = new RegistryFileList("TaskEdit", "Recent File List", 9);
             List<string> items = recentFiles.GetRecentPaths();
             bool emptyFile = true;
@@ -222,6 +224,13 @@ namespace RalroTia.View
             {
                 recentItems.IsEnabled = false;
             }
+        }
+
+        // the File menu shows the recent files as they are now (opening and saving update the list)
+        private void FileMenu_SubmenuOpened(object sender, RoutedEventArgs e)
+        {
+            if (e.OriginalSource == sender)
+                InitRecentFiles();
         }
 
         public void OpenRecentFile(object sender, RoutedEventArgs e)
@@ -303,27 +312,27 @@ namespace RalroTia.View
         #region WT Links
         private void Support_MenuItem_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://www.product-vendor.example/support/");
+            MiscTools.NavigateUrl("https://www.product-vendor.example/support/");
         }
 
         private void Account_MenuItem_Click(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://hub.product-vendor.example/profile");
+            MiscTools.NavigateUrl("https://hub.product-vendor.example/profile");
         }
 
         private void ChromeExtensionLink(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://chrome.google.com/webstore/detail/quavevan-browser-automatio/gnhgcclmfjjfkdjnpnlgdnkdiegckbbk");
+            MiscTools.NavigateUrl("https://chrome.google.com/webstore/detail/quavevan-browser-automatio/gnhgcclmfjjfkdjnpnlgdnkdiegckbbk");
         }
 
         private void EdgeExtensionLink(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://microsoftedge.microsoft.com/addons/detail/quavevan-browser-automatio/pkclfiffkacogmcpbppdbmhhgapefahc");
+            MiscTools.NavigateUrl("https://microsoftedge.microsoft.com/addons/detail/quavevan-browser-automatio/pkclfiffkacogmcpbppdbmhhgapefahc");
         }
 
         private void FirefoxExtensionLink(object sender, RoutedEventArgs e)
         {
-            Process.Start("https://addons.mozilla.org/en-US/firefox/addon/quavevan/");
+            MiscTools.NavigateUrl("https://addons.mozilla.org/en-US/firefox/addon/quavevan/");
         }
         #endregion
 
@@ -339,21 +348,22 @@ namespace RalroTia.View
 
         private void Hyperlink_RequestWindowsTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            MiscTools.NavigateUrl(e.Uri.ToString());
         }
 
         #region ---------------- Event: Closing ----------------
         // window closing handler
         private void Window_Closing(object sender, CancelEventArgs e)
         {
-            // shut down pipe server
-            _pipeServer?.Shutdown();
-
             // save window settings
             SavePersistentSettings();
 
             if (this.DataContext is IClosing viewModel)
                 e.Cancel = !viewModel.OnClosing();
+
+            // shut down pipe server, unless the close was cancelled
+            if (!e.Cancel)
+                _pipeServer?.Shutdown();
         }
         #endregion
 
