@@ -31,8 +31,13 @@ namespace Program.Tests {
         // The broker's notifications go through its BackgroundWorker: post them to the thread pool, as no UI runs here
         static SchedulerViewModel NewSchedulerPage() {
             var context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(null);
+            SynchronizationContext.SetSynchronizationContext(new InOrderContext());
             try { return new SchedulerViewModel(); } finally { SynchronizationContext.SetSynchronizationContext(context); }
+        }
+
+        // The broker's reports reach the page in the order they were sent, as on the Client's UI thread
+        class InOrderContext : SynchronizationContext {
+            public override void Post(SendOrPostCallback d, object state) => d(state);
         }
 
         static TaskConfig Stored(int id) => Broker.Instance.GetTaskList().SingleOrDefault(t => t.Id == id);

@@ -38,12 +38,12 @@ namespace RalroTia.View.Dialogs.Recorder
 
         private void Hyperlink_RequestWindowsTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            TaskToolNet.MiscTools.NavigateUrl(e.Uri.ToString());
         }
 
         private void Hyperlink_RequestWebTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            TaskToolNet.MiscTools.NavigateUrl(e.Uri.ToString());
         }
 
         #endregion

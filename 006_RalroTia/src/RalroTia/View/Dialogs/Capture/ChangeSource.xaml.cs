@@ -16,11 +16,11 @@ namespace RalroTia.View.Dialogs.Capture
         }
         private void Hyperlink_RequestWindowsTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            TaskToolNet.MiscTools.NavigateUrl(e.Uri.ToString());
         }
         private void Hyperlink_RequestWebTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            TaskToolNet.MiscTools.NavigateUrl(e.Uri.ToString());
         }
     }
 }

@@ -26,11 +26,11 @@ namespace RalroTia.View.Dialogs.Wait
         }
         private void Hyperlink_RequestWindowsTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            TaskToolNet.MiscTools.NavigateUrl(e.Uri.ToString());
         }
         private void Hyperlink_RequestWebTutorial(object sender, RequestNavigateEventArgs e)
         {
-            Process.Start(e.Uri.ToString());
+            TaskToolNet.MiscTools.NavigateUrl(e.Uri.ToString());
         }
         private void buttonClose_Click(object sender, RoutedEventArgs e)
         {

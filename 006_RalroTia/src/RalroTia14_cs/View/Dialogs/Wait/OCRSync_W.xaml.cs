@@ -28,7 +28,7 @@ namespace RalroTia.View.Dialogs.Wait {
 
         private void Hyperlink_Navigate(object sender, RequestNavigateEventArgs e) {
 
-            Process.Start(e.Uri.ToString());
+            TaskToolNet.MiscTools.NavigateUrl(e.Uri.ToString());
 
         }
 
