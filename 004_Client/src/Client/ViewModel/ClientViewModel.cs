@@ -21,7 +21,6 @@ namespace Client.ViewModel
         private SchedulerViewModel _schedulerView = new SchedulerViewModel();
         private WindowsSchedulerViewModel _windowsSchedulerView = new WindowsSchedulerViewModel();
         private HelpViewModel _helpView = new HelpViewModel();
-        private LanguageViewModel _languageHelpView = new LanguageViewModel();
         private AccountViewModel _accountView = new AccountViewModel();
         private SettingsViewModel _settingsView = new SettingsViewModel();
 
