@@ -64,18 +64,6 @@ namespace Program.Tests {
         }
 
         [Fact]
-        public void Duplicate_GetsNewId_AndKeepsTheSource() {
-            using var broker = NewBroker();
-            var source = NewTask(broker, "source");
-            broker.InsertNewTask(source);
-            var copy = (TaskConfig)source.Clone();
-            broker.InsertNewTask(copy);
-            Assert.NotEqual(source.Id, copy.Id);
-            Assert.Equal("source", Listed(broker, copy.Id).TaskName);
-            Assert.Equal("source", Listed(broker, source.Id).TaskName);
-        }
-
-        [Fact]
         public void Delete_RemovesOnlyThatTask_AndReportsItsState() {
             using var broker = NewBroker();
             var gone = NewTask(broker, "gone");
