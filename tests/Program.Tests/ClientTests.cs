@@ -28,14 +28,14 @@ namespace Program.Tests {
 
     [Collection("Client")]
     public class ClientTests {
-        // The broker's notifications go through its BackgroundWorker: post them to the thread pool, as no UI runs here
+        // The broker's notifications go through its BackgroundWorker: no UI thread runs here, so they are run
+        // in order on the worker's own thread, as the Client's UI thread would take them
         static SchedulerViewModel NewSchedulerPage() {
             var context = SynchronizationContext.Current;
             SynchronizationContext.SetSynchronizationContext(new InOrderContext());
             try { return new SchedulerViewModel(); } finally { SynchronizationContext.SetSynchronizationContext(context); }
         }
 
-        // The broker's reports reach the page in the order they were sent, as on the Client's UI thread
         class InOrderContext : SynchronizationContext {
             public override void Post(SendOrPostCallback d, object state) => d(state);
         }
