@@ -41,6 +41,13 @@ namespace Program.Tests {
                 var refused = Assert.Throws<ApiRequestException>(() => account.GetLicense());
                 Assert.Equal("Unlinked account with a license", refused.Message);
                 Assert.Null(account.License);
+
+                // The Client's information page asks for the licence: the refusal leaves it blank, and the page opens
+                var accountPage = new Client.ViewModel.AccountViewModel();
+                accountPage.Login(ref account);
+                accountPage.ShowInformationPage();
+                Assert.IsType<Client.ViewModel.Account.InformationViewModel>(accountPage.CurrentControl);
+                Assert.Null(account.License);
             }
         }
 

@@ -108,6 +108,8 @@ namespace Client.ViewModel
 
         public UserControl Slider => _transitor;
 
+        public WebAccounts.Account WebAccount { get; set; }
+
         //Shows the files of a category inside the content control
         private RelayCommand showFilesCommand;
         public ICommand ShowFilesCommand
@@ -163,8 +165,23 @@ namespace Client.ViewModel
                 ShowPinnedFiles();
         }
 
+        // The files shared with the account that is logged in
         private void ShowSharedFiles()
         {
+            List<FileListItem> items = new List<FileListItem>();
+            if (WebAccount != null && WebAccount.Authenticated)
+            {
+                try
+                {
+                    WebAccount.GetFiles();
+                    WebAccount.Files?.ForEach(file => items.Add(new FileListItem(this, file)));
+                }
+                catch (Exception e)
+                {
+                    Log.ClientLogger.Error($"Could not retrieve the shared files\n{e.Message}");
+                }
+            }
+            FileListItems = new ObservableCollection<FileListItem>(items);
         }
 
         private void ShowSourceFiles()

@@ -29,6 +29,10 @@ namespace Client.ViewModel {
 
         public void ShowInformationPage() {
             m_info.WebAccount = m_login.WebAccount;
+            try {
+                m_info.WebAccount.GetLicense();
+            }
+            catch (ApiRequestException) { } // no licence linked to the account: the line stays blank
             this.CurrentControl = m_info;
         }
 

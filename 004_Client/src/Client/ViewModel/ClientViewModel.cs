@@ -17,7 +17,7 @@ namespace Client.ViewModel
 	{
         private static WebAccounts.Account _webAccount = new WebAccounts.Account();
 
-        private HomeViewModel _homeView = new HomeViewModel();
+        private HomeViewModel _homeView = new HomeViewModel { WebAccount = _webAccount };
         private SchedulerViewModel _schedulerView = new SchedulerViewModel();
         private WindowsSchedulerViewModel _windowsSchedulerView = new WindowsSchedulerViewModel();
         private HelpViewModel _helpView = new HelpViewModel();

@@ -9,6 +9,7 @@ namespace Client.ViewModel
     {
         Unknown,
         SourceFile,
-        CompiledSourceFile
+        CompiledSourceFile,
+        SharedFile
     }
 }

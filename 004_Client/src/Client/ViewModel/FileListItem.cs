@@ -36,6 +36,21 @@ namespace Client.ViewModel
             FocusVisualStyle = null;
         }
 
+        // A file shared with the account: its title, opened at its link
+        public FileListItem(HomeViewModel viewModel, WebAccounts.JSON.File sharedFile)
+        {
+            _viewModel = viewModel;
+            FullPath = sharedFile.Link;
+            FileName = sharedFile.Title;
+            FileType = FileItemType.SharedFile;
+            ToolTip = new ToolTip { Content = FullPath };
+
+            MouseDoubleClick += OnDoubleClick;
+            FontWeight = System.Windows.FontWeights.Normal;
+            Padding = new Thickness(15);
+            FocusVisualStyle = null;
+        }
+
         public string FileName { get; }
 
         public string FullPath { get; }
@@ -58,6 +73,12 @@ namespace Client.ViewModel
 
         private void OnDoubleClick(object sender, RoutedEventArgs e)
         {
+            if (FileType == FileItemType.SharedFile)
+            {
+                MiscTools.NavigateUrl(FullPath);
+                return;
+            }
+
             if (FileType == FileItemType.Unknown)
             {
                 MessageBox.Show($"Unknown file type for '{FileName}'");

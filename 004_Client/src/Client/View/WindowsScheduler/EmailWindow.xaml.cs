@@ -10,7 +10,7 @@ namespace Client.View.WindowsScheduler {
     /// </summary>
     public partial class EmailWindow : Window {
         private void buttonClose_Click(object sender, RoutedEventArgs e) {
-            this.Hide();
+            this.Close();
         }
 
         public EmailWindow() {

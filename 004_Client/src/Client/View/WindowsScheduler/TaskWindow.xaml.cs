@@ -10,7 +10,7 @@ namespace Client.View.WindowsScheduler {
     /// </summary>
     public partial class TaskWindow : Window {
         private void buttonClose_Click(object sender, RoutedEventArgs e) {
-            this.Hide();
+            this.Close();
         }
 
         /// <summary>

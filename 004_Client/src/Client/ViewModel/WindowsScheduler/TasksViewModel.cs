@@ -250,6 +250,7 @@ namespace Client.ViewModel.WindowsScheduler
             }
             
             TaskTrigger = task.Definition.Triggers.ToString();
+            NextRun = task.NextRunTime.ToString();
             LastRun = task.LastRunTime.ToString();
             LastRunResult = task.LastTaskResult.ToString();
 
