@@ -8,6 +8,8 @@
 //   walks the lines of the file it was set up with, stopping at the breakpoints it was sent;
 // - recorder: keeps its state and the settings it was given; it records nothing (no hooks here), and a stop
 //   is reported to the editor over the editor's pipe ("recorderStopped"), as the native recorder does;
+//   a recording started after StartWizard (the new-script wizard, which the native wizard ends) has nothing
+//   to record and ends at once, reported the same way; one started from the toolbar waits for StopRecord;
 // - picks that need a user and a screen (spy, window, area, image, text, coordinates, OCR, bitmap check)
 //   raise their event with an empty result: nothing picked, IntPtr.Zero, empty text, empty area.
 using System;
@@ -58,7 +60,7 @@ namespace CLI {
 
         private RecordState m_recordState = RecordState.Stopped;
         private RalroTia.Native.RecordSettingsBroker m_recordSettings;
-        private int m_wizardId;
+        private int? m_wizardId;
         private RalroTia.Native.Broker.WINTASK_EDITORTYPE m_editorType;
 
         private bool m_checkBitmapCancelled;
@@ -259,6 +261,10 @@ namespace CLI {
         public void Record(RalroTia.Native.RecordSettingsBroker settings) {
             m_recordSettings = settings;
             m_recordState = RecordState.Recording;
+            if (m_wizardId.HasValue) {
+                m_wizardId = null;
+                StopRecord();
+            }
         }
 
         public void SuspendRecord() {

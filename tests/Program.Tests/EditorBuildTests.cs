@@ -27,6 +27,11 @@ namespace Program.Tests {
             Assert.Equal(Win32Api.VK.F5, (Win32Api.VK)(broker.InsertLinesKey & Win32Api.KEYMASK));
             Assert.True(broker.EnableInsertLines);
             Assert.Equal(3, broker.MinimumWaitTime);
+
+            // The start-recording dialog's Shell line: a quoted parameter joined with +" "+, and the window mode chosen
+            var launch = new RalroTia.ViewModel.Dialogs.Recorder.LaunchProgramViewModel(null) {
+                SelectedProgram = "C:\\app.exe", SelectedParams = "\"C:\\docs\\a b.txt\"", OpeningMode = "Minimized" };
+            Assert.Equal("Shell(\"C:\\app.exe\"+\" \"+Chr$(34)+\"C:\\docs\\a b.txt\"+Chr$(34), 2)", launch.GeneratedShellCode);
         }
     }
 }

@@ -97,7 +97,8 @@ namespace Program.Tests {
             Assert.Equal("#ActionTimeout = 30", Line(new G.SystemVariables.WT_ActionTimeout(), "30"));
             Assert.Equal("#HTMLBrowser$ = \"CH\"", Line(new G.SystemVariables.WT_HTMLBrowser(), "CH"));
             Assert.Equal("#ScriptAfterTimeout$ = \"C:\\after.src\"", Line(new G.SystemVariables.WT_ScriptAfterTimeout(), "C:\\after.src"));
-            Assert.Equal("#ErrorMsg$ = m$", Line(new G.SystemVariables.WT_ErrorMsg(), "m"));
+            Assert.Equal("m$ = #ErrorMsg$", Line(new G.SystemVariables.WT_ErrorMsg(), "m"));
+            Assert.Equal("e = #ErrorCode", Line(new G.SystemVariables.WT_ErrorCode(), "e"));
             Assert.Equal("s$ = #ErrorScript$", Line(new G.SystemVariables.WT_ErrorScript(), "s"));
         }
 

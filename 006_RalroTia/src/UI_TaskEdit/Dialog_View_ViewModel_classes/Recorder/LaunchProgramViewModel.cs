@@ -14,6 +14,7 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
         private StartRecorderViewModel m_recorderViewModel;
         private ProcessWindowStyle m_processWindowStyle;
         private string m_openingMode;
+        private string m_showMode;
 
         public LaunchProgramViewModel(StartRecorderViewModel recorderViewModel)
         {
@@ -109,14 +110,17 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
                 {
                     case "Normal":
                         m_processWindowStyle = ProcessWindowStyle.Normal;
+                        m_showMode = "1";
                         break;
 
                     case "Maximized":
                         m_processWindowStyle = ProcessWindowStyle.Maximized;
+                        m_showMode = "3";
                         break;
 
                     case "Minimized":
                         m_processWindowStyle = ProcessWindowStyle.Minimized;
+                        m_showMode = "2";
                         break;
                 }
             }
@@ -144,7 +148,7 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
                     parameters2 = decorateParams(parameters);
                 }
 
-                return code + "Shell(" + program2 + parameters2 + ", 1)";
+                return code + "Shell(" + program2 + parameters2 + ", " + m_showMode + ")";
             }
         }
 
@@ -163,7 +167,7 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
                 Regex r = new Regex("(?<=\")[^\"]*(?=\")");  
                 var matches = r.Matches(str);
                 string[] words = matches.Cast<Match>().Select(m => m.Value).ToArray();
-                return string.Join("+\" \"", words.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => decorateChr(s)).ToArray());
+                return string.Join("+\" \"+", words.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => decorateChr(s)).ToArray());
             }
 
             return "\"" + str + "\"";
@@ -173,7 +177,7 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
         {
             if (parameters.Contains("\""))
             {
-                return "+\" \"" + decorate(parameters);
+                return "+\" \"+" + decorate(parameters);
             }
             return "+\" \"+" + decorate(parameters);
         }

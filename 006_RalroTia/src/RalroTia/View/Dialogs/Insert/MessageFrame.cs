@@ -158,7 +158,7 @@ namespace RalroTia.ViewModel.Dialogs.Insert
                 return "";
             else
             {
-                if (string.IsNullOrEmpty(Size))
+                if (string.IsNullOrEmpty(getSize()))
                     return ", 0, " + Color;
                 else
                     return ", " + Color;
@@ -214,7 +214,7 @@ namespace RalroTia.ViewModel.Dialogs.Insert
                 {
                     if (string.IsNullOrEmpty(More))
                     {
-                        return "\"" + FirstLine + "\"";
+                        return FirstLineIsVariable ? "Str$(" + FirstLine + ")" : "\"" + FirstLine + "\"";
                     }
                     else
 

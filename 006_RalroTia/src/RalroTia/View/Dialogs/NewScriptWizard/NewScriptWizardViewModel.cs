@@ -84,7 +84,7 @@ namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
             {
                 Regex reg = new Regex("(?<=\")[^\"]*(?=\")");
                 string[] found = reg.Matches(str).Cast<Match>().Select(m => m.Value).ToArray();
-                return string.Join("+\" \"",
+                return string.Join("+\" \"+",
                     (found.Where(s => (!string.IsNullOrWhiteSpace(s))).Select(s => decorateChr(s))).ToArray());
             }
 
@@ -94,7 +94,7 @@ namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
         private string decorateParams(string parameters)
         {
             if (parameters.Contains("\""))
-                return "+\" \"" + decorate(parameters);
+                return "+\" \"+" + decorate(parameters);
 
             return "+\" \"+" + decorate(parameters);
         }

@@ -170,7 +170,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 		private string getModuleText() 
 		{
 			if (ModuleChecked) return "\tInModule(\"" + ModuleText + "\")\n";
-			else if (WindowChecked) return "\tInWindow(\"" + WindowText + "\")\n";
+			else if (WindowChecked) return "\tInWindow(" + WindowText + ")\n";
 			else return "";
 		}
 	}

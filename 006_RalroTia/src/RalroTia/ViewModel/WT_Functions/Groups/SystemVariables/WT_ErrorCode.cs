@@ -16,7 +16,7 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.SystemVariables
         }
         internal override string GetPasteContent()
         {
-            return Title + " = " + Rows[0].Content;
+            return Rows[0].Content + " = " + Title;
         }
     }
 }

@@ -19,7 +19,7 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.SystemVariables
         {
             string Text = SyntaxTools.EnsureOutputStringVariableName(Rows[0].Content);
 
-            return Title + " = " + Text;
+            return Text + " = " + Title;
         }
     }
 }
