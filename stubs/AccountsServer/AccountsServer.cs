@@ -2,6 +2,8 @@
 // A small HTTP server on 127.0.0.1 answering /client/login, verify, files, group and getlicense
 // from the accounts it is given, with the error codes that WebAccounts.ApiRequest knows.
 // Its licence answer is always a refusal.
+// Started on its own (dotnet run --project stubs/AccountsServer -- accounts.json), it serves the accounts in
+// that file (a JSON list in the shape of StubAccount) and prints its base address until Enter is pressed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -49,6 +51,13 @@ namespace AccountsServer {
             _listener.Prefixes.Add(BaseUri + "/");
             _listener.Start();
             Task.Run(Serve);
+        }
+
+        public static void Main(string[] args) {
+            using (var server = new AccountsServer(JsonSerializer.Deserialize<List<StubAccount>>(File.ReadAllText(args[0])))) {
+                Console.WriteLine(server.BaseUri);
+                Console.ReadLine();
+            }
         }
 
         public void Dispose() {

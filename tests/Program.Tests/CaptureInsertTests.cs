@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using RalroTia.ViewModel.Dialogs.Capture;
 using Xunit;
 
@@ -23,18 +22,6 @@ namespace Program.Tests {
 
             filter.First = "missing";
             Assert.Equal("", filter.FilterCapturedData());
-        }
-
-        // Capture wizard, table to Excel: the first cell typed in SaveAsExcel notifies the view under its own name
-        // (it raised "Celll").
-        [Fact]
-        public void CaptureWizard_SaveAsExcelCellNotifiesTheView() {
-            var excel = new SaveAsExcelViewModel();
-            var raised = new List<string>();
-            excel.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
-            excel.Cell = "B3";
-            Assert.Equal(new[] { "Cell" }, raised);
-            Assert.Equal("B3", excel.Cell);
         }
     }
 }

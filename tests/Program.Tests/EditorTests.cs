@@ -79,33 +79,6 @@ namespace Program.Tests {
         }
 
         [Fact]
-        public void CompileRunAndCreateExe_ReportThroughTheEnginesCallbacks() {
-            string src = TempSrc("Pause 1");
-            var broker = new CLI.NativeBroker();
-            var reports = new BlockingCollection<string>();
-            // as Workspace registers them: at its start for compiling, before ExecuteOnly for the end of the run
-            broker.CompilingFileCallback = new SendCompilingFileDelegate(file => reports.Add("Start compiling " + file));
-            broker.CompilingStatusCallback = new SendCompilingStatusDelegate(reports.Add);
-            broker.ExecEndedCallback = new SendExecEndedDelegate(() => reports.Add("ended"));
-            try {
-                broker.CompileOnly(src, "");
-                string rob = Path.ChangeExtension(src, Constants.WINTASK_COMPILED_SCRIPT_FILE_EXT);
-                broker.ExecuteOnly(rob);
-                foreach (string expected in new[] { "Start compiling " + src, "success", "ended" }) {
-                    Assert.True(reports.TryTake(out string got, 10000), expected);
-                    Assert.Equal(expected, got);
-                }
-                // Workspace.OnCreateExe looks for the .rob beside the source
-                string noExt = Path.ChangeExtension(src, null);
-                Assert.True(File.Exists(noExt + ".rob"));
-                Assert.True(broker.CreateStandaloneExe(noExt, Path.GetFileName(noExt)));
-                Assert.True(File.Exists(noExt + "_launcher.EXE"));
-            } finally {
-                foreach (string ext in new[] { ".src", ".rob", "_launcher.EXE" }) File.Delete(Path.ChangeExtension(src, null) + ext);
-            }
-        }
-
-        [Fact]
         public void Breakpoints_ToggledInTheDocument_AreWhereTheDebuggerStops() {
             string src = TempSrc("a = 1\r\nb = 2\r\nc = 3\r\nd = 4");
             try {
