@@ -169,7 +169,7 @@ namespace Client.ViewModel
         private void ShowSharedFiles()
         {
             List<FileListItem> items = new List<FileListItem>();
-            if (WebAccount != null && WebAccount.Authenticated)
+            if (WebAccount.Authenticated)
             {
                 try
                 {
