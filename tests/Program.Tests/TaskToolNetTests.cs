@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Concurrent;
+using System.IO.Pipes;
+using System.Linq;
 using System.Threading;
 using TaskToolNet;
 using Xunit;
@@ -38,6 +41,37 @@ namespace Program.Tests {
                 Assert.Equal("C:\\a.src", received);
             } finally {
                 server.Shutdown();
+            }
+        }
+
+        [Fact]
+        public void NamedPipe_ClientPostsAfterFailedConnect_JoinedMessagesSplit_ShutdownClosesThePipe() {
+            var pipeName = "TestPipe-" + Guid.NewGuid();
+            var received = new BlockingCollection<string>();
+            byte[] Open(string path) => new BinaryArchive().In("open").In(path).GetData();
+            using (var client = new NamedPipeClient(pipeName, 200)) {
+                Assert.False(client.PostRequestMessage(Open("a"))); // no server yet
+                var server = new NamedPipeServerMapped(pipeName);
+                server.RegisterCallback("open", ar => { ar.Out(out string path); received.Add(path); });
+                try {
+                    Assert.True(client.PostRequestMessage(Open("a")));
+                    using (var raw = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut)) {
+                        raw.Connect(2000);
+                        byte[] Framed(string path) => new BinaryArchive().In(NamedPipeServer.INVALID_REQUEST_ID)
+                            .In(NamedPipeServer.INVALID_CHANNEL_ID).In(Open(path)).GetData(prependBufferSize: true);
+                        var both = Framed("b").Concat(Framed("c")).ToArray();
+                        raw.Write(both, 0, both.Length);
+                        foreach (var expected in new[] { "a", "b", "c" }) {
+                            Assert.True(received.TryTake(out var path, 5000));
+                            Assert.Equal(expected, path);
+                        }
+                    }
+                } finally {
+                    server.Shutdown();
+                }
+            }
+            using (var late = new NamedPipeClient(pipeName, 500)) {
+                Assert.False(late.PostRequestMessage(Open("d")));
             }
         }
 

@@ -9,7 +9,16 @@ namespace TaskToolNet {
         public static string GetMachineId() {
             string user = System.Environment.UserName;
             string machineName = System.Environment.MachineName;
-            return (Math.Abs(user.GetHashCode()) + Math.Abs(machineName.GetHashCode())).ToString();
+            return (Math.Abs((long)StableHash(user)) + Math.Abs((long)StableHash(machineName))).ToString();
+        }
+
+        // string.GetHashCode differs from run to run; the machine id must not
+        private static int StableHash(string text) {
+            int hash = 0;
+            foreach (char c in text) {
+                hash = unchecked(hash * 31 + c);
+            }
+            return hash;
         }
 
         public static string GetDirectoryAncestor(string path, int backslashTrimCount = 1) {

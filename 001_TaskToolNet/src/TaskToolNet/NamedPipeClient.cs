@@ -28,6 +28,7 @@ namespace TaskToolNet {
                     _client = new NamedPipeClientStream(".", _pipeName, PipeDirection.InOut);
                     _client.Connect(_connectiontimeoutMs);
                 } catch (System.SystemException) {
+                    Disconnect();
                     return false;
                 }
             }

@@ -12,6 +12,7 @@ namespace TaskToolNet {
 
         private string _pipeName;
         private NamedPipeServerStream _serverStream;
+        private NamedPipeServer _nextServer;
 
         private byte[] _readBuffer = new byte[1024];
         private int _readPos;
@@ -29,6 +30,7 @@ namespace TaskToolNet {
         public void Shutdown() {
             _isServerRunning = false;
             CloseServerInstance();
+            _nextServer?.Shutdown();
         }
 
         private void StartServer() {
@@ -91,7 +93,7 @@ namespace TaskToolNet {
         }
 
         private void OnNewClientConnect() {
-            new NamedPipeServer(_pipeName, _callback);
+            _nextServer = new NamedPipeServer(_pipeName, _callback);
         }
 
         private void ProcessCompletedMessage() {
@@ -135,8 +137,11 @@ namespace TaskToolNet {
             // Handle the message
             _callback.Invoke(payload);
 
-            _readPos = 0;
+            // Keep the bytes of the next message that the same read brought
+            _readPos -= messageSize;
+            Array.Copy(_readBuffer, messageSize, _readBuffer, 0, _readPos);
             _messageSizeRemaining = 0;
+            ProcessCompletedMessage();
         }
 
         private void InvokeNewRead() {

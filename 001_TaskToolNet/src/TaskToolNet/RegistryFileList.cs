@@ -102,7 +102,9 @@ namespace TaskToolNet {
             } catch (Exception) {
                 return false;
             }
-            _maxCount = Math.Max(_maxCount, _filePaths.Count);
+            if (_maxCount > 0) { // 0: no limit
+                _maxCount = Math.Max(_maxCount, _filePaths.Count);
+            }
             return true;
         }
 
