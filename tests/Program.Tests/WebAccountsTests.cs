@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Net;
+using System.Threading.Tasks;
 using AccountsServer;
 using WebAccounts;
 using WebAccounts.JSON;
@@ -52,7 +54,7 @@ namespace Program.Tests {
         }
 
         [Fact]
-        public void Account_WrongPasswordRaisesItsCode_AndUnverifiedFetchesNothing() {
+        public void Account_WrongPasswordAndErrorStatusRaise_AndUnverifiedFetchesNothing() {
             using (StartServer()) {
                 var account = NewAccount("bad");
                 var error = Assert.Throws<ApiRequestException>(() => account.Login());
@@ -64,6 +66,29 @@ namespace Program.Tests {
                 Assert.False(account.Authenticated);
                 account.GetFiles();
                 Assert.Null(account.Files);
+            }
+
+            // A server that answers an error status with an error page: the request fails as such
+            var listener = new HttpListener();
+            var port = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            var baseUri = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port;
+            port.Stop();
+            listener.Prefixes.Add(baseUri + "/");
+            listener.Start();
+            Task.Run(() => {
+                var context = listener.GetContext();
+                context.Response.StatusCode = 500;
+                var page = System.Text.Encoding.UTF8.GetBytes("<html>Internal error</html>");
+                context.Response.OutputStream.Write(page, 0, page.Length);
+                context.Response.Close();
+            });
+            try {
+                Account.BaseUri = baseUri;
+                var failed = Assert.Throws<ApiRequestException>(() => NewAccount("secret").Login());
+                Assert.Equal("InternalServerError", failed.Data["500"]);
+            } finally {
+                listener.Close();
             }
         }
     }

@@ -28,6 +28,10 @@ namespace WebAccounts
             HttpResponseMessage response = client.PostAsync(uri, stringContent).Result;
             String result = response.Content.ReadAsStringAsync().Result;
             filterResponse(result);
+            if (!response.IsSuccessStatusCode)
+            {
+                throw new ApiRequestException(((int)response.StatusCode).ToString(), response.StatusCode.ToString());
+            }
             return result;
         }
 
