@@ -390,7 +390,7 @@ namespace Client.ViewModel.WindowsScheduler
             RaisePropertyChanged("IsMonthlyVisibility");
             RaisePropertyChanged("IsDaysVisibility");
             RaisePropertyChanged("IsStartVisibility");
-            RaisePropertyChanged("IsDaysVisibility");
+            RaisePropertyChanged("IsOnComputerStartVisibility");
             RaisePropertyChanged("IsOneTimeVisibility");
             RaisePropertyChanged("IsOnLogOnVisibility");
         }
@@ -459,9 +459,11 @@ namespace Client.ViewModel.WindowsScheduler
             ScriptPath = execAction.Path;
             ScriptArgument = execAction.Arguments;
             ScriptStart = execAction.WorkingDirectory;
-            DateTime = editTask.Definition.RegistrationInfo.Date;
+            DateTime = editTask.Definition.Triggers.ElementAt(0).StartBoundary;
             Hour = DateTime.Hour.ToString();
             Minute = DateTime.Minute.ToString();
+            RepeatHours = "0";
+            RepeatMinutes = "0";
             MonthlyDaysNumber = false;
             MonthlyDaysText = false;
 
