@@ -14,9 +14,9 @@ namespace RalroTia.View
 
             if (show)
             {
-                return Visibility.Hidden;
+                return Visibility.Visible;
             }
-            return Visibility.Visible;
+            return Visibility.Hidden;
         }
 
         public object ConvertBack(object value, System.Type targetTypes, object parameter, System.Globalization.CultureInfo culture)

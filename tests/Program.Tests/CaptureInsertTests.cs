@@ -1,4 +1,6 @@
+using System.Runtime.CompilerServices;
 using RalroTia.ViewModel.Dialogs.Capture;
+using RalroTia.ViewModel.Dialogs.Wizards;
 using Xunit;
 
 namespace Program.Tests {
@@ -20,8 +22,30 @@ namespace Program.Tests {
             filter.IncludingEnd = true;
             Assert.Equal("Total: 42 EUR", filter.FilterCapturedData());
 
+            // the end string is looked for after the start string
+            filter.CapturedData = "Paid: 5 EUR. Total: 42 EUR";
+            Assert.Equal("Total: 42 EUR", filter.FilterCapturedData());
+
             filter.First = "missing";
             Assert.Equal("", filter.FilterCapturedData());
+        }
+
+        // Extract Between wizard (its constructor opens the dialog, so the test takes the object without it)
+        [Fact]
+        public void ExtractBetweenWizard_ExtractsAfterTheStart_AndKeepsTheTextWhenAMarkerIsMissing() {
+            var wizard = (ExtractBetween)RuntimeHelpers.GetUninitializedObject(typeof(ExtractBetween));
+            wizard.SourceString = "Paid: 5 EUR. Total: 42 EUR";
+            wizard.IncludingStart = wizard.IncludingEnd = true; // the dialog's defaults
+            wizard.First = "Total: ";
+            wizard.Last = " EUR";
+            Assert.Equal("Total: 42 EUR", wizard.FilterCapturedData());
+
+            wizard.Last = "missing";
+            Assert.Equal("Total: 42 EUR", wizard.FilterCapturedData());
+
+            wizard.First = "missing";
+            wizard.IncludingStart = false;
+            Assert.Equal("Paid: 5 EUR. Total: 42 EUR", wizard.FilterCapturedData());
         }
     }
 }

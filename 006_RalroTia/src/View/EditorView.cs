@@ -35,7 +35,7 @@ namespace RalroTia.View
         }
         public int GetCaretForLine(int line)
         {
-            if (line > textEditor.Document.LineCount) return textEditor.Document.TextLength;
+            if (line >= textEditor.Document.LineCount) return textEditor.Document.TextLength;
             return textEditor.Document.Lines[line].Offset;
         }
         public void SetFocus()

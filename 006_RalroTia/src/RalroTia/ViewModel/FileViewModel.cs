@@ -330,6 +330,7 @@ namespace RalroTia.ViewModel
                 return;
             }
 
+            m_completionWindow?.Close();
             m_completionWindow = new CompletionWindow(TextEditor.GetTextArea());
             m_completionWindow.CompletionList.SelectionChanged += CompletionList_SelectionChanged;
 

@@ -187,7 +187,7 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
         private bool RunProgramInShell()
         {
             string cmdLine = SelectedParams;
-            if (!string.IsNullOrEmpty(cmdLine) && cmdLine.Contains(" "))
+            if (!string.IsNullOrEmpty(cmdLine) && cmdLine.Contains(" ") && System.IO.File.Exists(cmdLine)) // one chosen file
                 cmdLine = "\"" + cmdLine + "\"";
 
             ProcessStartInfo start = new ProcessStartInfo

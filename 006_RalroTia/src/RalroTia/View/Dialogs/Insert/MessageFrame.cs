@@ -220,7 +220,7 @@ namespace RalroTia.ViewModel.Dialogs.Insert
 
                     // first line more
                     {
-                        return getMessageLine(FirstLine, FirstLineIsVariable) + "\"" + More + "\"";
+                        return getMessageLine(FirstLine, FirstLineIsVariable) + m_emptyLine + "\"" + More + "\"";
                     }
                 }
 

@@ -17,7 +17,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
         {
             m_workspace = w;
             this.m_window = new RalroTia.View.Dialogs.Wizards.HardCopy_W(this);
-            FilePath = @"C:\Program Files(x86)\WinTask\Scripts\screenshot.bmp";
+            FilePath = @"C:\Program Files (x86)\WinTask\Scripts\screenshot.bmp";
             m_window.ShowDialog();
         }
 

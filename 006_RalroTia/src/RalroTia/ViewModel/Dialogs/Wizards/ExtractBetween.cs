@@ -167,6 +167,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
         public string FilterCapturedData()
         {
             int start = 0;
+            int searchFrom = 0; // the end is looked for after the start string
             int end;
             int ind;
 
@@ -180,10 +181,13 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
                 {
                     ind = sourceString.IndexOf(First);
                     if (ind > -1)
+                    {
                         start = ind;
-                    // Skip this string if it shouldn't be included
-                    if (!IncludingStart)
-                        start += First.Length;
+                        searchFrom = ind + First.Length;
+                        // Skip this string if it shouldn't be included
+                        if (!IncludingStart)
+                            start += First.Length;
+                    }
                 }
             }
 
@@ -193,12 +197,14 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
             {
                 if (!String.IsNullOrEmpty(Last))
                 {
-                    ind = sourceString.IndexOf(Last);
+                    ind = sourceString.IndexOf(Last, searchFrom);
                     if (ind > -1)
+                    {
                         end = ind;
-                    // Take this string in if it should be included
-                    if (IncludingEnd)
-                        end += Last.Length;
+                        // Take this string in if it should be included
+                        if (IncludingEnd)
+                            end += Last.Length;
+                    }
                 }
             }
 

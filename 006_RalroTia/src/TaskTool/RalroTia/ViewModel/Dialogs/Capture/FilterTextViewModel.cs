@@ -51,6 +51,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
 		public string FilterCapturedData()
 		{
 			int start = 0;
+			int searchFrom = 0; // the end is looked for after the start string
 			if (!Beginning)
 			{
 				if (!string.IsNullOrEmpty(First))
@@ -61,6 +62,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
 						FilteredCapturedData = "";
 						return "";
 					}
+					searchFrom = start + First.Length;
 					if (!IncludingStart)
 						start += First.Length;
 				}
@@ -70,7 +72,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
 			{
 				if (!string.IsNullOrEmpty(Last))
 				{
-					end = CapturedData.IndexOf(Last);
+					end = CapturedData.IndexOf(Last, searchFrom);
 					if (end == -1)
 					{
 						FilteredCapturedData = "";
