@@ -1,7 +1,7 @@
 using System.Windows;
 using RalroTia.ViewModel.Dialogs.FontSettings;
 
-namespace RalroTia.View.FontSettings
+namespace RalroTia.View.Dialogs.FontSettings
 {
     /// <summary>
     /// Interaction logic for FontSettings_W.xaml
