@@ -122,7 +122,7 @@ namespace TaskToolNet {
             //
             // Deserialize message archive
             //
-            BinaryArchive ioArchive = new BinaryArchive(_readBuffer, 4, messageSize - 4); ;
+            BinaryArchive ioArchive = new BinaryArchive(_readBuffer, 4, messageSize - 4);
             int requestId;
             int channelId;
             byte[] payload;
