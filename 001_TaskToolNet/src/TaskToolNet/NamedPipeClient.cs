@@ -4,12 +4,12 @@ using System.IO.Pipes;
 namespace TaskToolNet {
     public class NamedPipeClient : DisposableBase {
         private string _pipeName;
-        private int _connectiontimeoutMs;
+        private int _connectionTimeoutMs;
         private NamedPipeClientStream _client;
 
         public NamedPipeClient(string pipeName, int connectionTimeoutMs = 0) {
             _pipeName = pipeName;
-            _connectiontimeoutMs = connectionTimeoutMs;
+            _connectionTimeoutMs = connectionTimeoutMs;
         }
 
         protected override void DisposeManagedResources() {
@@ -26,7 +26,7 @@ namespace TaskToolNet {
             if (_client == null) {
                 try {
                     _client = new NamedPipeClientStream(".", _pipeName, PipeDirection.InOut);
-                    _client.Connect(_connectiontimeoutMs);
+                    _client.Connect(_connectionTimeoutMs);
                 } catch (System.SystemException) {
                     Disconnect();
                     return false;

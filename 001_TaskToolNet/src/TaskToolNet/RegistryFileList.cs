@@ -110,10 +110,10 @@ namespace TaskToolNet {
 
         private bool WriteToRegistry(int startIdx) {
             try {
-                var readKey = Registry.CurrentUser.CreateSubKey(_regPath);
+                var writeKey = Registry.CurrentUser.CreateSubKey(_regPath);
                 for (int i = startIdx; i < _filePaths.Count; i++) {
                     string valName = "File" + (i + 1).ToString();
-                    readKey.SetValue(valName, _filePaths[i]);
+                    writeKey.SetValue(valName, _filePaths[i]);
                 }
             } catch (Exception) {
                 return false;
