@@ -75,7 +75,7 @@ namespace TaskToolNet {
         }
 
         public BinaryArchive In(Object obj) {
-            //Check that it is a BinarySerializerBase compliant type.
+            //Check that it is a SerializerBase compliant type.
             if (!typeof(SerializerBase).IsAssignableFrom(obj.GetType())) {
                 throw new Exception(string.Format("BinaryArchive: cannot serialize object of type {0}", obj.GetType()));
             }
@@ -163,7 +163,7 @@ namespace TaskToolNet {
         }
 
         public BinaryArchive Out(Object obj) {
-            //Check that it is a BinarySerializerBase compliant type.
+            //Check that it is a SerializerBase compliant type.
             if (!typeof(SerializerBase).IsAssignableFrom(obj.GetType())) {
                 throw new Exception(string.Format("BinaryArchive: cannot de-serialize object of type {0}", obj.GetType()));
             } else if (!(obj as SerializerBase).Deserialize(this)) {
