@@ -45,10 +45,9 @@ namespace SchedulerWrapper
             Sunday = src.Sunday;
 
             m_Holidays = new List<string>();
-            foreach (var H in src.m_Holidays)
+            foreach (var holiday in src.m_Holidays)
             {
-                var strH = H != null ? String.Copy(H) : null;
-                m_Holidays.Add(strH);
+                m_Holidays.Add(holiday != null ? String.Copy(holiday) : null);
             }
             GC.KeepAlive(this);
         }
@@ -84,11 +83,9 @@ namespace SchedulerWrapper
     {
         public NotBetween(NotBetween src)
         {
-            DateTime copy1 = src.StartTime;
-            StartTime = copy1;
+            StartTime = src.StartTime;
 
-            DateTime copy2 = src.EndTime;
-            EndTime = copy2;
+            EndTime = src.EndTime;
         }
 
         public NotBetween()

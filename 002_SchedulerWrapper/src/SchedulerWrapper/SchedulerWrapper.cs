@@ -99,8 +99,7 @@ namespace SchedulerWrapper
         {
             set
             {
-                var iVal = value ? 1 : 0;
-                m_IsActive = iVal;
+                m_IsActive = value ? 1 : 0;
 
                 // Realtime update (only if not default empty)
                 if (m_Id != 0)
