@@ -799,9 +799,9 @@ namespace RalroTia.ViewModel
             {
                 // give user possibility to cancel, save or simple close
                 Application.Current.MainWindow.IsEnabled = false;
-                var macbmb = new SaveDialog_W(fileToClose.NameToSave);
-                macbmb.ShowDialog();
-                MessageBoxResult result = macbmb.ret;
+                var saveDialog = new SaveDialog_W(fileToClose.NameToSave);
+                saveDialog.ShowDialog();
+                MessageBoxResult result = saveDialog.ret;
                 Application.Current.MainWindow.IsEnabled = true;
                 if (result == MessageBoxResult.Cancel)
                 {
