@@ -526,7 +526,7 @@ namespace RalroTia.ViewModel
 
             _autosaveWorker.Dispose();
         }
-        public bool IsSrcFile => Caption.TrimEnd("*".ToArray()).ToLower().EndsWith(Constants.WINTASK_SCRIPT_FILE_EXT);
+        public bool IsSrcFile => Caption.TrimEnd(DIRTY_FILE_MARKER.ToArray()).ToLower().EndsWith(Constants.WINTASK_SCRIPT_FILE_EXT);
 
 
         public void ScrollToLineAndCol(int line, int col)

@@ -185,7 +185,7 @@ namespace RalroTia.ViewModel
             string src = Path.ChangeExtension(ActiveDocument.FilePath, null);
             string srcWithoutPath = Path.GetFileNameWithoutExtension(ActiveDocument.FileName);
 
-            if (File.Exists(src + ".rob"))
+            if (File.Exists(src + Constants.WINTASK_COMPILED_SCRIPT_FILE_EXT))
             {
                 if (Broker.Native.CreateStandaloneExe(src, srcWithoutPath))
                 {
