@@ -19,10 +19,10 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.System
             Description = Properties.Resources.Functions_StartService_Description;
             _helpLink = Properties.Resources.Help_StartService;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_ServiceName, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount2);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_ServiceName, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row2);
         }
     }
 
@@ -35,10 +35,10 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.System
             Description = Properties.Resources.Functions_StopService_Description;
             _helpLink = Properties.Resources.Help_StopService;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_ServiceName, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount2);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_ServiceName, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row2);
         }
     }
     internal class _System : WT_FunctionBase
@@ -58,10 +58,10 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.System
             Description = Properties.Resources.Functions_Allocate_Description;
             _helpLink = Properties.Resources.Help_Allocate;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Number, Properties.Resources.Functions_Global_Integer, false, false);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_UnsignedIntegerVariable, true, false);
-            this.Rows.Add(amount2);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Number, Properties.Resources.Functions_Global_Integer, false, false);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_UnsignedIntegerVariable, true, false);
+            this.Rows.Add(row2);
         }
     }
 
@@ -74,8 +74,8 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.System
             Description = Properties.Resources.Functions_Beep_Description;
             _helpLink = Properties.Resources.Help_Beep;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Frequency, Properties.Resources.Functions_Global_Integer, false, false);
-            this.Rows.Add(amount1);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Frequency, Properties.Resources.Functions_Global_Integer, false, false);
+            this.Rows.Add(row1);
         }
     }
 
@@ -88,8 +88,8 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.System
             Description = Properties.Resources.Functions_CapsLock_Description;
             _helpLink = Properties.Resources.Help_CapsLock;
 
-            RowComboViewModel amount1 = new RowComboViewModel(Properties.Resources.Functions_Global_State, new string[] { "OFF", "ON" }, false, "");
-            this.Rows.Add(amount1);
+            RowComboViewModel row1 = new RowComboViewModel(Properties.Resources.Functions_Global_State, new string[] { "OFF", "ON" }, false, "");
+            this.Rows.Add(row1);
         }
     }
 
@@ -102,10 +102,10 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.System
             Description = Properties.Resources.Functions_ChDir_Description;
             _helpLink = Properties.Resources.Help_ChDir;
 
-            RowBrowseViewModel amount1 = new RowBrowseViewModel(Properties.Resources.Functions_Global_DirectoryName, "", true);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount2);
+            RowBrowseViewModel row1 = new RowBrowseViewModel(Properties.Resources.Functions_Global_DirectoryName, "", true);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row2);
         }
     }
 }

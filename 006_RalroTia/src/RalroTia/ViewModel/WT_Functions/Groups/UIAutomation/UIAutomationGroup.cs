@@ -27,16 +27,16 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UIAutomation
             Description = Properties.Resources.Functions_ClickUIA_Description;
             _helpLink = Properties.Resources.Help_ClickUia;
 
-            RowSpyViewModel amount1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
-            this.Rows.Add(amount1);
-            RowComboViewModel amount2 = new RowComboViewModel(Properties.Resources.Functions_Global_Button, new string[] { "", "left", "middle", "right" }, false, Properties.Resources.Functions_Global_Optional);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_DX, Properties.Resources.Functions_Global_OptionalInteger, false, false);
-            this.Rows.Add(amount3);
-            RowEditViewModel amount4 = new RowEditViewModel(Properties.Resources.Functions_Global_DY, Properties.Resources.Functions_Global_OptionalInteger, false, false);
-            this.Rows.Add(amount4);
-            RowEditViewModel amount5 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount5);
+            RowSpyViewModel row1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
+            this.Rows.Add(row1);
+            RowComboViewModel row2 = new RowComboViewModel(Properties.Resources.Functions_Global_Button, new string[] { "", "left", "middle", "right" }, false, Properties.Resources.Functions_Global_Optional);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_DX, Properties.Resources.Functions_Global_OptionalInteger, false, false);
+            this.Rows.Add(row3);
+            RowEditViewModel row4 = new RowEditViewModel(Properties.Resources.Functions_Global_DY, Properties.Resources.Functions_Global_OptionalInteger, false, false);
+            this.Rows.Add(row4);
+            RowEditViewModel row5 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row5);
         }
     }
 
@@ -49,14 +49,14 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UIAutomation
             Description = Properties.Resources.Functions_GetUIAProperty_Description;
             _helpLink = Properties.Resources.Help_GetUiaProperty;
 
-            RowSpyViewModel amount1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_PropertyName, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_PropertyValueResult, Properties.Resources.Functions_Global_StringVariable, false, false);
-            this.Rows.Add(amount3);
-            RowEditViewModel amount4 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount4);
+            RowSpyViewModel row1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_PropertyName, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_PropertyValueResult, Properties.Resources.Functions_Global_StringVariable, false, false);
+            this.Rows.Add(row3);
+            RowEditViewModel row4 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row4);
         }
     }
 
@@ -69,12 +69,12 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UIAutomation
             Description = Properties.Resources.Functions_SelectUIAItem_Description;
             _helpLink = Properties.Resources.Help_SelectUiaItem;
 
-            RowSpyViewModel amount1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_Item, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount3);
+            RowSpyViewModel row1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_Item, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row3);
         }
     }
 
@@ -87,12 +87,12 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UIAutomation
             Description = Properties.Resources.Functions_WriteUIA_Description;
             _helpLink = Properties.Resources.Help_WriteUia;
 
-            RowSpyViewModel amount1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_Text, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount3);
+            RowSpyViewModel row1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_Text, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row3);
         }
     }
 
@@ -105,12 +105,12 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UIAutomation
             Description = Properties.Resources.Functions_WriteUIAEncrypted_Description;
             _helpLink = Properties.Resources.Help_WriteUiaEncrypted;
 
-            RowSpyViewModel amount1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_StringToBeEncrypted, Properties.Resources.Functions_Global_String, false, true);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount3);
+            RowSpyViewModel row1 = new RowSpyViewModel(Properties.Resources.Functions_Global_UIADescriptor, CLI.SpySelectionMode.UIElement);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_StringToBeEncrypted, Properties.Resources.Functions_Global_String, false, true);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row3);
         }
     }
 

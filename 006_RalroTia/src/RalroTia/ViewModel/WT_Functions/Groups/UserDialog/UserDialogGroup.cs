@@ -17,18 +17,18 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
             Description = Properties.Resources.Functions_InputBoxSecret_Description;
             _helpLink = Properties.Resources.Help_InputBoxSecret;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Prompt, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_OptionalString, false, false);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_DefaultAnswer, Properties.Resources.Functions_Global_OptionalString, false, false);
-            this.Rows.Add(amount3);
-            RowEditViewModel amount4 = new RowEditViewModel(Properties.Resources.Functions_Global_X, Properties.Resources.Functions_Global_OptionalInteger, false, false);
-            this.Rows.Add(amount4);
-            RowEditViewModel amount5 = new RowEditViewModel(Properties.Resources.Functions_Global_Y, Properties.Resources.Functions_Global_OptionalInteger, false, false);
-            this.Rows.Add(amount5);
-            RowEditViewModel amount6 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_StringVariable, true, false);
-            this.Rows.Add(amount6);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Prompt, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_OptionalString, false, false);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_DefaultAnswer, Properties.Resources.Functions_Global_OptionalString, false, false);
+            this.Rows.Add(row3);
+            RowEditViewModel row4 = new RowEditViewModel(Properties.Resources.Functions_Global_X, Properties.Resources.Functions_Global_OptionalInteger, false, false);
+            this.Rows.Add(row4);
+            RowEditViewModel row5 = new RowEditViewModel(Properties.Resources.Functions_Global_Y, Properties.Resources.Functions_Global_OptionalInteger, false, false);
+            this.Rows.Add(row5);
+            RowEditViewModel row6 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_StringVariable, true, false);
+            this.Rows.Add(row6);
         }
     }
 
@@ -41,16 +41,16 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
             Description = Properties.Resources.Functions_MsgBox_Description;
             _helpLink = Properties.Resources.Help_MsgBox;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Message, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount1);
-            RowEditViewModel amount2 = new RowEditViewModel(Properties.Resources.Functions_Global_Type, Properties.Resources.Functions_Global_OptionalInteger, false, false);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_OptionalString, false, false);
-            this.Rows.Add(amount3);
-            RowEditViewModel amount4 = new RowEditViewModel(Properties.Resources.Functions_Global_Timeout, Properties.Resources.Functions_Global_OptionalInteger, false, false);
-            this.Rows.Add(amount4);
-            RowEditViewModel amount5 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_IntegerVariable, true, false);
-            this.Rows.Add(amount5);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Message, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row1);
+            RowEditViewModel row2 = new RowEditViewModel(Properties.Resources.Functions_Global_Type, Properties.Resources.Functions_Global_OptionalInteger, false, false);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_OptionalString, false, false);
+            this.Rows.Add(row3);
+            RowEditViewModel row4 = new RowEditViewModel(Properties.Resources.Functions_Global_Timeout, Properties.Resources.Functions_Global_OptionalInteger, false, false);
+            this.Rows.Add(row4);
+            RowEditViewModel row5 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_IntegerVariable, true, false);
+            this.Rows.Add(row5);
         }
     }
 
@@ -123,8 +123,8 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
             Description = Properties.Resources.Functions_RemoveFrame_Description;
             _helpLink = Properties.Resources.Help_RemoveFrame;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Id, Properties.Resources.Functions_Global_Integer, false, false);
-            this.Rows.Add(amount1);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Id, Properties.Resources.Functions_Global_Integer, false, false);
+            this.Rows.Add(row1);
         }
     }
 
@@ -137,14 +137,14 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
             Description = Properties.Resources.Functions_SelectDir_Description;
             _helpLink = Properties.Resources.Help_SelectDirS;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Prompt, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount1);
-            RowBrowseViewModel amount2 = new RowBrowseViewModel(Properties.Resources.Functions_Global_InitialDirectory, "", true);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_Flag, Properties.Resources.Functions_Global_Integer, false, false);
-            this.Rows.Add(amount3);
-            RowEditViewModel amount4 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_StringVariable, true, false);
-            this.Rows.Add(amount4);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Prompt, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row1);
+            RowBrowseViewModel row2 = new RowBrowseViewModel(Properties.Resources.Functions_Global_InitialDirectory, "", true);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_Flag, Properties.Resources.Functions_Global_Integer, false, false);
+            this.Rows.Add(row3);
+            RowEditViewModel row4 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_StringVariable, true, false);
+            this.Rows.Add(row4);
         }
     }
 
@@ -157,20 +157,20 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
             Description = Properties.Resources.Functions_SelectFile_Description;
             _helpLink = Properties.Resources.Help_SelectFile;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount1);
-            RowBrowseViewModel amount2 = new RowBrowseViewModel(Properties.Resources.Functions_Global_InitialDirectory, "", true);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_Filter, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount3);
-            RowEditViewModel amount4 = new RowEditViewModel(Properties.Resources.Functions_Global_SelectedFile, Properties.Resources.Functions_Global_StringVariable, false, false);
-            this.Rows.Add(amount4);
-            RowEditViewModel amount5 = new RowEditViewModel(Properties.Resources.Functions_Global_OffsetName, Properties.Resources.Functions_Global_IntegerVariable, false, false);
-            this.Rows.Add(amount5);
-            RowEditViewModel amount6 = new RowEditViewModel(Properties.Resources.Functions_Global_OffsetExtension, Properties.Resources.Functions_Global_IntegerVariable, false, false);
-            this.Rows.Add(amount6);
-            RowEditViewModel amount7 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount7);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row1);
+            RowBrowseViewModel row2 = new RowBrowseViewModel(Properties.Resources.Functions_Global_InitialDirectory, "", true);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_Filter, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row3);
+            RowEditViewModel row4 = new RowEditViewModel(Properties.Resources.Functions_Global_SelectedFile, Properties.Resources.Functions_Global_StringVariable, false, false);
+            this.Rows.Add(row4);
+            RowEditViewModel row5 = new RowEditViewModel(Properties.Resources.Functions_Global_OffsetName, Properties.Resources.Functions_Global_IntegerVariable, false, false);
+            this.Rows.Add(row5);
+            RowEditViewModel row6 = new RowEditViewModel(Properties.Resources.Functions_Global_OffsetExtension, Properties.Resources.Functions_Global_IntegerVariable, false, false);
+            this.Rows.Add(row6);
+            RowEditViewModel row7 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row7);
         }
     }
 
@@ -183,18 +183,18 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.UserDialog
             Description = Properties.Resources.Functions_SelectMultipleFile_Description;
             _helpLink = Properties.Resources.Help_SelectMultipleFile;
 
-            RowEditViewModel amount1 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount1);
-            RowBrowseViewModel amount2 = new RowBrowseViewModel(Properties.Resources.Functions_Global_InitialDirectory, "", true);
-            this.Rows.Add(amount2);
-            RowEditViewModel amount3 = new RowEditViewModel(Properties.Resources.Functions_Global_Filter, Properties.Resources.Functions_Global_String, false, false);
-            this.Rows.Add(amount3);
-            RowEditViewModel amount4 = new RowEditViewModel(Properties.Resources.Functions_Global_SelectedDirectory, Properties.Resources.Functions_Global_StringVariable, false, false);
-            this.Rows.Add(amount4);
-            RowEditViewModel amount5 = new RowEditViewModel(Properties.Resources.Functions_Global_ResultArray, Properties.Resources.Functions_Global_StringArray, false, false);
-            this.Rows.Add(amount5);
-            RowEditViewModel amount6 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
-            this.Rows.Add(amount6);
+            RowEditViewModel row1 = new RowEditViewModel(Properties.Resources.Functions_Global_Title, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row1);
+            RowBrowseViewModel row2 = new RowBrowseViewModel(Properties.Resources.Functions_Global_InitialDirectory, "", true);
+            this.Rows.Add(row2);
+            RowEditViewModel row3 = new RowEditViewModel(Properties.Resources.Functions_Global_Filter, Properties.Resources.Functions_Global_String, false, false);
+            this.Rows.Add(row3);
+            RowEditViewModel row4 = new RowEditViewModel(Properties.Resources.Functions_Global_SelectedDirectory, Properties.Resources.Functions_Global_StringVariable, false, false);
+            this.Rows.Add(row4);
+            RowEditViewModel row5 = new RowEditViewModel(Properties.Resources.Functions_Global_ResultArray, Properties.Resources.Functions_Global_StringArray, false, false);
+            this.Rows.Add(row5);
+            RowEditViewModel row6 = new RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_OptionalIntegerVariable, true, false);
+            this.Rows.Add(row6);
         }
     }
 }
