@@ -37,8 +37,8 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.ProgramFlow
             Description = Resources.Functions_End_Description;
             _helpLink = Resources.Help_End;
 
-            var rowTermiantionCode = new RowEditViewModel(Resources.Functions_Global_TerminationCode, Resources.Functions_Global_OptionalInteger, false, false);
-            Rows.Add(rowTermiantionCode);
+            var rowTerminationCode = new RowEditViewModel(Resources.Functions_Global_TerminationCode, Resources.Functions_Global_OptionalInteger, false, false);
+            Rows.Add(rowTerminationCode);
         }
     }
 

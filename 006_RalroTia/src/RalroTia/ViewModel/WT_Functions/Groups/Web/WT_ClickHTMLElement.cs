@@ -13,8 +13,8 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.Web
 			var element1 = new RowSpyViewModel(Properties.Resources.Functions_Global_ElementDescriptor, CLI.SpySelectionMode.HTMLObject);
 			Rows.Add(element1);
 
-			string[] mods = new string[] { "left", "right" };
-			var element2 = new RowComboViewModel(Properties.Resources.Functions_Global_Button, mods, false, "");
+			string[] buttons = new string[] { "left", "right" };
+			var element2 = new RowComboViewModel(Properties.Resources.Functions_Global_Button, buttons, false, "");
 			Rows.Add(element2);
 
 			var element3 = new RowEditViewModel(Properties.Resources.Functions_Global_X, Properties.Resources.Functions_Global_OptionalInteger, false, false);

@@ -12,8 +12,8 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.WindowsManagement
             Elements.RowSpyViewModel winName = new Elements.RowSpyViewModel(Properties.Resources.Functions_Global_WindowName);
             Rows.Add(winName);
 
-            Elements.RowEditViewModel rad = new Elements.RowEditViewModel(Properties.Resources.Functions_Global_ItemRank, Properties.Resources.Functions_Global_Integer);
-            base.Rows.Add(rad);
+            Elements.RowEditViewModel itemRank = new Elements.RowEditViewModel(Properties.Resources.Functions_Global_ItemRank, Properties.Resources.Functions_Global_Integer);
+            base.Rows.Add(itemRank);
 
             Elements.RowEditViewModel returnValue1 = new Elements.RowEditViewModel(Properties.Resources.Functions_Global_ReturnValue, Properties.Resources.Functions_Global_StringVariable, true);
             base.Rows.Add(returnValue1);
