@@ -15,7 +15,7 @@ namespace RalroTia.ViewModel.Dialogs.FontSettings
         double startvalue=0;
         private string _selectedOption;
         private string _fontSize;
-        private View.Dialogs.FontSettings.FontSettings_W _filesindow;
+        private View.Dialogs.FontSettings.FontSettings_W _fontSettingsWindow;
 
         public string SelectedOption
         {
@@ -53,7 +53,7 @@ namespace RalroTia.ViewModel.Dialogs.FontSettings
         internal FontSettingsViewModel(ObservableCollection<FileViewModel> files)
         {
             Files = files;
-            _filesindow = new View.Dialogs.FontSettings.FontSettings_W(this);
+            _fontSettingsWindow = new View.Dialogs.FontSettings.FontSettings_W(this);
             Options.Add("Arial");
             Options.Add("Times New Roman");
             Options.Add("Segoe UI");
@@ -68,7 +68,7 @@ namespace RalroTia.ViewModel.Dialogs.FontSettings
 
             SelectedOption = TaskToolNet.RegistryValue<string>.ReadFromRegistry(Microsoft.Win32.Registry.CurrentUser, TaskToolNet.RegistryLocations.GetGlobalRegKey(), "FontFamily", "Arial");
 
-            _filesindow.ShowDialog();
+            _fontSettingsWindow.ShowDialog();
         }
 
         private void OnApply(object parameter)
@@ -122,7 +122,7 @@ namespace RalroTia.ViewModel.Dialogs.FontSettings
                         }
                     }
                 }
-                _filesindow.Close();
+                _fontSettingsWindow.Close();
             }
         }
     }
