@@ -55,17 +55,17 @@ namespace RalroTia.ViewModel.Dialogs.Capture
             SelectTextOutput = new SelectTextOutputViewModel();
             SelectTableOutput = new SelectTableOutputViewModel();
             SelectSource = new SelectSourceViewModel();
-            SelectSource.PropertyChanged += SelectSource_PropertyChanged; ;
+            SelectSource.PropertyChanged += SelectSource_PropertyChanged;
             SaveAsExcel = new SaveAsExcelViewModel();
             FilterText = new FilterTextViewModel();
             FilterTable = new FilterTableViewModel();
-            ChangeSource = new ChangeSourceViewModel(); ;
+            ChangeSource = new ChangeSourceViewModel();
             SaveAsArray = new SaveAsArrayViewModel();
 
             NextText = "Next >";
 
             m_window = new Wizard(this);
-            m_window.Closing += M_window_Closing; ;
+            m_window.Closing += M_window_Closing;
 
             CurrentViewModel = SelectSource;
             BackVisibility = Visibility.Collapsed;
@@ -380,7 +380,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                 if (SelectSource.CapturedEventType == EventType.Html)
                 {
                     NextText = "Next >";
-                    CurrentViewModel = ChangeSource; ;
+                    CurrentViewModel = ChangeSource;
                 }
                 else
                 {

@@ -108,7 +108,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 					{
 						BitmapPath = dialog.FileName;
 						RaisePropertyChanged("BitmapPath");
-					};
+					}
 				}
 				if (!string.IsNullOrEmpty(BitmapPath))
 				{
@@ -158,7 +158,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 				catch (System.ArgumentException) { m_bitmap = null; }
 
 				RaisePropertyChanged("BitmapPath");
-			};
+			}
 		}
 
 		public ICommand SpyWindowCommand { get { return CommandFactory.GetCommand(OnSpyWindow); } }
