@@ -132,8 +132,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
             {
                 System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(@"(?<=\"")[^\""]*(?=\"")");
                 string[] stringsBetweenParams = rgx.Matches(str).Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToArray();
-                string result = string.Join("+\" \"+", stringsBetweenParams.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => decorateChr(s)).ToArray());
-                return result;
+                return string.Join("+\" \"+", stringsBetweenParams.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => decorateChr(s)).ToArray());
             }
             else
             {
