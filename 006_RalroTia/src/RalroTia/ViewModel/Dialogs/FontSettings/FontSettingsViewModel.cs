@@ -85,7 +85,7 @@ namespace RalroTia.ViewModel.Dialogs.FontSettings
                 MessageBox.Show(Resources.WarningMessValue, Resources.Warning, MessageBoxButton.OK, MessageBoxImage.Warning);
             }
             else {
-                TaskToolNet.RegistryValue<string>.WriteToRegistry(Microsoft.Win32.Registry.CurrentUser, TaskToolNet.RegistryLocations.GetGlobalRegKey(), "FontSize", FontSize.ToString());
+                TaskToolNet.RegistryValue<string>.WriteToRegistry(Microsoft.Win32.Registry.CurrentUser, TaskToolNet.RegistryLocations.GetGlobalRegKey(), "FontSize", FontSize);
 
                 string sizestr = TaskToolNet.RegistryValue<string>.ReadFromRegistry(Microsoft.Win32.Registry.CurrentUser, TaskToolNet.RegistryLocations.GetGlobalRegKey(), "FontSize", "12");
 
