@@ -59,9 +59,9 @@ namespace Client
 
         static bool AppAlreadyRunning()
         {
-            bool found = false;
-            s_mutex = new Mutex(true, APP_NAME, out found);
-            return !found;
+            bool createdNew = false;
+            s_mutex = new Mutex(true, APP_NAME, out createdNew);
+            return !createdNew;
         }
 
         static void CurrentDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)

@@ -168,16 +168,16 @@ namespace Client.View
         }
         public void RefreshFileList(BinaryArchive ar)
         {
-            string pgn;
-            ar.Out(out pgn);
-            _clientView.RefreshFileListView(pgn);
+            string fileListName;
+            ar.Out(out fileListName);
+            _clientView.RefreshFileListView(fileListName);
         }
         public void OpenHelpPage(BinaryArchive ar)
         {
             Restore();
-            string pgn;
-            ar.Out(out pgn);
-            _clientView.OpenHelpPage(pgn);
+            string htmlPage;
+            ar.Out(out htmlPage);
+            _clientView.OpenHelpPage(htmlPage);
         }
         public static void RunOnUiThread(Action action)
         {
@@ -189,16 +189,16 @@ namespace Client.View
         private void LoadLang()
         {
                 // Load Local language dll       
-                    string tmp = RegistryValue<string>.ReadFromRegistry(Registry.CurrentUser, RegistryLocations.GetGlobalRegKey(), "Lang", "en");
+                    string lang = RegistryValue<string>.ReadFromRegistry(Registry.CurrentUser, RegistryLocations.GetGlobalRegKey(), "Lang", "en");
                     LocalizeDictionary.Instance.SetCurrentThreadCulture = true;
-                    LocalizeDictionary.Instance.Culture = new CultureInfo(tmp);
+                    LocalizeDictionary.Instance.Culture = new CultureInfo(lang);
 
                     Client.Properties.Resources.Culture = LocalizeDictionary.Instance.Culture;
         }
         private void LoadSkin()
         {
-            string tmp = RegistryValue<string>.ReadFromRegistry(Registry.CurrentUser, RegistryLocations.GetGlobalRegKey(), "Skin", "Default");
-            App.ApplySkin(new Uri(@".\Skins\"+ tmp +".xaml", UriKind.Relative));
+            string skin = RegistryValue<string>.ReadFromRegistry(Registry.CurrentUser, RegistryLocations.GetGlobalRegKey(), "Skin", "Default");
+            App.ApplySkin(new Uri(@".\Skins\"+ skin +".xaml", UriKind.Relative));
         }
         void OnClickTrayIcon(object sender, EventArgs args)
         {

@@ -22,8 +22,8 @@ namespace Client.ViewModel {
             }
         }
 
-        public void Login(ref WebAccounts.Account m_webAccount) {
-            m_login.WebAccount = m_webAccount;
+        public void Login(ref WebAccounts.Account webAccount) {
+            m_login.WebAccount = webAccount;
             this.CurrentControl = m_login;
         }
 

@@ -52,9 +52,9 @@ namespace Client.ViewModel
             List<ViewModelBase> tempViews = new List<ViewModelBase>();
             Tasks = new List<Task>();
             ReadTasks();
-            foreach(Task teks in Tasks)
+            foreach(Task task in Tasks)
             {
-                tempViews.Add(new TasksViewModel(teks));
+                tempViews.Add(new TasksViewModel(task));
             }
             views = tempViews;
         }

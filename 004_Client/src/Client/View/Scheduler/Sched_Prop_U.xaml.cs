@@ -30,18 +30,18 @@ namespace Client.View.Scheduler
             TextBox textBox = (TextBox)sender;
             string textToValidate = textBox.Text.Insert(textBox.CaretIndex, e.Text);
 
-            bool allow = true;
+            bool preventInput = true;
 
             try
             {
                 int number = int.Parse(textToValidate);
-                allow = number < 0 || number > 59;
+                preventInput = number < 0 || number > 59;
             }
             catch (System.Exception)
             {
             }
 
-            e.Handled = allow;
+            e.Handled = preventInput;
         }
     }
 }

@@ -48,14 +48,14 @@ namespace Client.ViewModel.Scheduler
 
         }
 
-        private void UpdateTaskNextRun(TaskNextRun tlr)
+        private void UpdateTaskNextRun(TaskNextRun tnr)
         {
             // Find the corresponding task
-            var CurrentTask = Tasks.FirstOrDefault(u => u.Id == tlr.Id);
+            var CurrentTask = Tasks.FirstOrDefault(u => u.Id == tnr.Id);
 
             if (CurrentTask != null)
             {
-                var utc_seconds = new DateTime(1970, 1, 1).AddSeconds(tlr.Time);
+                var utc_seconds = new DateTime(1970, 1, 1).AddSeconds(tnr.Time);
 
                 // Some special handling. If the time is in the year '1970' then we haven't connected up yet, so show "None"
                 CurrentTask.NextRun =  utc_seconds.Year == 1970 ? "None" : DateAsString(utc_seconds);

@@ -753,9 +753,9 @@ namespace Client.ViewModel.WindowsScheduler
                 }
             }
 
-            SchedulerWrapper.SchedulerWrapper test = new SchedulerWrapper.SchedulerWrapper();
-            test.updateTask(_taskPath, Description, ScriptPath,
-                test.createTrigger(triggerData), ScriptArgument, ScriptStart);
+            SchedulerWrapper.SchedulerWrapper wrapper = new SchedulerWrapper.SchedulerWrapper();
+            wrapper.updateTask(_taskPath, Description, ScriptPath,
+                wrapper.createTrigger(triggerData), ScriptArgument, ScriptStart);
 
             foreach (Window window in System.Windows.Application.Current.Windows)
             {
@@ -867,9 +867,9 @@ namespace Client.ViewModel.WindowsScheduler
                 }
             }
 
-            SchedulerWrapper.SchedulerWrapper test = new SchedulerWrapper.SchedulerWrapper();
-            test.createTask(Name, Description, ScriptPath,
-                    test.createTrigger(triggerData), ScriptArgument, ScriptStart);
+            SchedulerWrapper.SchedulerWrapper wrapper = new SchedulerWrapper.SchedulerWrapper();
+            wrapper.createTask(Name, Description, ScriptPath,
+                    wrapper.createTrigger(triggerData), ScriptArgument, ScriptStart);
             
             foreach (Window window in System.Windows.Application.Current.Windows)
             {
