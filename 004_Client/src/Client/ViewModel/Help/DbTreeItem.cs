@@ -76,8 +76,7 @@ namespace Client.ViewModel.Help
                             r.Read();
                             if (r.HasRows)
                             {
-                                var html = r["Html"].ToString();
-                                return html;
+                                return r["Html"].ToString();
                             }
                         }
                     }

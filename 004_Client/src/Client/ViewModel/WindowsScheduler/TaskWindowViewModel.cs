@@ -903,7 +903,7 @@ namespace Client.ViewModel.WindowsScheduler
                 Filter = "WinTask Execution Files (*.rob)|*.rob",
                 Title = "Select an WinTask Executable File"
             };
-            DialogResult result = dialog.ShowDialog();
+            dialog.ShowDialog();
 
             string filePath = dialog.FileName;
 
