@@ -361,7 +361,7 @@ namespace Client.ViewModel.Scheduler
     {
       Task.TaskName = TaskName;
       Task.OnPropertyChanged(nameof(TaskName));
-      Task.IsRob = 1;
+      Task.IsRob = Constants.TRUE;
       Task.BinaryPath = ScriptPath;
       Task.OnPropertyChanged(nameof(TaskConfig.BinaryPath));
 
