@@ -55,13 +55,15 @@ namespace Program.Tests {
                 server.RegisterCallback("open", ar => { ar.Out(out string path); received.Add(path); });
                 try {
                     Assert.True(client.PostRequestMessage(Open("a")));
+                    Assert.True(received.TryTake(out var first, 5000));
+                    Assert.Equal("a", first);
                     using (var raw = new NamedPipeClientStream(".", pipeName, PipeDirection.InOut)) {
                         raw.Connect(2000);
                         byte[] Framed(string path) => new BinaryArchive().In(NamedPipeServer.INVALID_REQUEST_ID)
                             .In(NamedPipeServer.INVALID_CHANNEL_ID).In(Open(path)).GetData(prependBufferSize: true);
                         var both = Framed("b").Concat(Framed("c")).ToArray();
                         raw.Write(both, 0, both.Length);
-                        foreach (var expected in new[] { "a", "b", "c" }) {
+                        foreach (var expected in new[] { "b", "c" }) {
                             Assert.True(received.TryTake(out var path, 5000));
                             Assert.Equal(expected, path);
                         }

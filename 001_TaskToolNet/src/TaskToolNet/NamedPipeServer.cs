@@ -60,12 +60,12 @@ namespace TaskToolNet {
                 return;
             }
 
+            OnNewClientConnect();
+
             // Invoke more reads
             if (connectResult) {
                 InvokeNewRead();
             }
-
-            OnNewClientConnect();
         }
 
         private void OnBytesRead(IAsyncResult result) {
