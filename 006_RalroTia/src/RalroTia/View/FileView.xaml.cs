@@ -101,7 +101,7 @@ namespace RalroTia.View
 
         private void Find_CanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = true; ;
+            e.CanExecute = true;
         }
 
         private void Replace_Executed(object sender, ExecutedRoutedEventArgs e)
@@ -111,7 +111,7 @@ namespace RalroTia.View
 
         private void Replace_CanExecute(object sender, CanExecuteRoutedEventArgs e)
         {
-            e.CanExecute = true; ;
+            e.CanExecute = true;
         }
 
         private void textEditor_PreviewMouseWheel(object sender, MouseWheelEventArgs e)
