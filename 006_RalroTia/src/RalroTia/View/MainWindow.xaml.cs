@@ -421,7 +421,7 @@ namespace RalroTia.View
                 if (valuesPosition == -1)
                     return;
 
-                string fileNanme = currentText.Substring(0, valuesPosition);
+                string fileName = currentText.Substring(0, valuesPosition);
                 string lineText = currentText.Substring(valuesPosition + 1, currentText.Length - (valuesPosition + 2));
                 valuesPosition = lineText.IndexOf(':');
  
@@ -442,7 +442,7 @@ namespace RalroTia.View
 
                 string currentLine = textBox.GetLineText(lineNumber + 1);
 
-                if (!CrtWorkspace.OpenFileInActiveDocument(fileNanme, true))
+                if (!CrtWorkspace.OpenFileInActiveDocument(fileName, true))
                     return;
 
                 var activeDoc = CrtWorkspace.ActiveDocument;
