@@ -33,9 +33,9 @@ namespace RalroTia.View
         public Spy_W(ViewModel.Dialogs.Spy.SpyDialogViewModel vm)
         {
             InitializeComponent();
-            int screenHeigth = (int)SystemParameters.PrimaryScreenHeight;
-            screenHeigth -= 70;
-            this.MaxHeight = screenHeigth;
+            int availableHeight = (int)SystemParameters.PrimaryScreenHeight;
+            availableHeight -= 70;
+            this.MaxHeight = availableHeight;
             this.MaxWidth = 540;
             this.MinWidth = 540;
             this.DataContext = vm;

@@ -12,10 +12,10 @@ namespace RalroTia.View.Dialogs.Insert
         {
             this.InitializeComponent();
 
-            int allMonitorsHeight = (int)System.Windows.SystemParameters.PrimaryScreenHeight;
-            allMonitorsHeight = allMonitorsHeight - 70;
+            int availableHeight = (int)System.Windows.SystemParameters.PrimaryScreenHeight;
+            availableHeight = availableHeight - 70;
 
-            this.MaxHeight = allMonitorsHeight;
+            this.MaxHeight = availableHeight;
             this.MaxWidth = 540;
             this.MinWidth = 540;
 

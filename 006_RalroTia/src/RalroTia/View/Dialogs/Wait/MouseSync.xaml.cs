@@ -15,10 +15,10 @@ namespace RalroTia.View.Dialogs.Wait
         {
             InitializeComponent();
 
-            int allMonitorsHeight = (int)System.Windows.SystemParameters.PrimaryScreenHeight;
-            allMonitorsHeight = allMonitorsHeight - 70;
+            int availableHeight = (int)System.Windows.SystemParameters.PrimaryScreenHeight;
+            availableHeight = availableHeight - 70;
 
-            MaxHeight = allMonitorsHeight;
+            MaxHeight = availableHeight;
             MaxWidth = 540;
             MinWidth = 540;
 

@@ -15,9 +15,9 @@ namespace RalroTia.View.Dialogs.Wait {
             InitializeComponent();
 
        
-            int heigh = (int)SystemParameters.PrimaryScreenHeight;
-            heigh -= 70;
-            MaxHeight = heigh;
+            int availableHeight = (int)SystemParameters.PrimaryScreenHeight;
+            availableHeight -= 70;
+            MaxHeight = availableHeight;
 
             MaxWidth = 540;
             MinWidth = 540;
