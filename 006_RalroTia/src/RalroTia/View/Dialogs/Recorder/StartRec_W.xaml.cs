@@ -22,10 +22,10 @@ namespace RalroTia.View.Dialogs.Recorder
             m_vm = vm;
             DataContext = m_vm;
 
-            GrayOutUnv();
+            GrayOutUnavailableBrowsers();
         }
 
-        private void GrayOutUnv()
+        private void GrayOutUnavailableBrowsers()
         {
             if (!Broker.Native.IsIeBrowserInstalled()) IeRadioButton.IsEnabled = false;
             if (!Broker.Native.ChromeInstalled()) ChromeRadioButton.IsEnabled = false;
