@@ -30,13 +30,13 @@ namespace RalroTia.View.Dialogs.NewScriptWizard
                     var isWinApp = vm.ApplicationType == AppType.WinApp;
 
                     var pageScript = wz.Items.Cast<WizardPage>().FirstOrDefault(p => p.Name == "PageScriptName");
-                    var pageUnique = isWinApp
+                    var pageStart = isWinApp
                         ? wz.Items.Cast<WizardPage>().FirstOrDefault(p => p.Name == "PageWinApp")
                         : wz.Items.Cast<WizardPage>().FirstOrDefault(p => p.Name == "PageWeb");
                     var pageRecord = wz.Items.Cast<WizardPage>().FirstOrDefault(p => p.Name == "PageRecord");
 
-                    pageScript.NextPage = pageUnique;
-                    pageRecord.PreviousPage = pageUnique;
+                    pageScript.NextPage = pageStart;
+                    pageRecord.PreviousPage = pageStart;
 
                 }
             }else if (wz.CurrentPage.Name == "PageScriptName")
