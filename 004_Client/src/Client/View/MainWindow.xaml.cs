@@ -98,7 +98,7 @@ namespace Client.View
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
             /// Setup the named pipe
-            _pipeServer = new NamedPipeServerMapped("\\\\.\\ClientAppPipe-9406F002-1CC2-410F-843E-DB05363EACC2");
+            _pipeServer = new NamedPipeServerMapped(Constants.CLIENT_WND_PIPE_NAME);
             _pipeServer.RegisterCallback("restore", (BinaryArchive _) => { RunOnUiThread(() => Restore()); });
             _pipeServer.RegisterCallback("close", (BinaryArchive _) => { RunOnUiThread(() => Close()); });
             _pipeServer.RegisterCallback("schedView", (BinaryArchive _) => { RunOnUiThread(() => ShowSchedulerView()); });

@@ -151,7 +151,7 @@ namespace RalroTia.View
         // window loaded handler
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            _pipeServer = new NamedPipeServerMapped("\\\\.\\EditorAppPipe-9406F002-1CC2-410F-843E-DB05363EACC2");
+            _pipeServer = new NamedPipeServerMapped(Constants.EDITOR_WND_PIPE_NAME);
             _pipeServer.RegisterCallback("restore", _ => RunOnUiThread(Restore));
             _pipeServer.RegisterCallback("close", _ => RunOnUiThread(Close));
             _pipeServer.RegisterCallback("new", _ => RunOnUiThread(OnNewFile));
