@@ -45,7 +45,7 @@ namespace Program.Tests {
         }
 
         [Fact]
-        public void NamedPipe_ClientPostsAfterFailedConnect_JoinedMessagesSplit_ShutdownClosesThePipe() {
+        public void NamedPipe_ClientReconnectsAfterFailedConnectOrWrite_JoinedMessagesSplit_ShutdownClosesThePipe() {
             var pipeName = "TestPipe-" + Guid.NewGuid();
             var received = new BlockingCollection<string>();
             byte[] Open(string path) => new BinaryArchive().In("open").In(path).GetData();
@@ -70,6 +70,16 @@ namespace Program.Tests {
                     }
                 } finally {
                     server.Shutdown();
+                }
+                Assert.False(client.PostRequestMessage(Open("e"))); // the server closed the pipe
+                var again = new NamedPipeServerMapped(pipeName);
+                again.RegisterCallback("open", ar => { ar.Out(out string path); received.Add(path); });
+                try {
+                    Assert.True(client.PostRequestMessage(Open("f")));
+                    Assert.True(received.TryTake(out var last, 5000));
+                    Assert.Equal("f", last);
+                } finally {
+                    again.Shutdown();
                 }
             }
             using (var late = new NamedPipeClient(pipeName, 500)) {

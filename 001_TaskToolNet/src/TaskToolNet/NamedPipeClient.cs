@@ -37,6 +37,7 @@ namespace TaskToolNet {
             try {
                 _client.Write(dataToPost, 0, dataToPost.Length);
             } catch (System.SystemException) {
+                Disconnect();
                 return false;
             }
 

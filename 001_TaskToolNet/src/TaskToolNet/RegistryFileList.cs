@@ -82,7 +82,7 @@ namespace TaskToolNet {
             }
             _filePaths.Clear();
             try {
-                var readKey = Registry.CurrentUser.OpenSubKey(_regPath, writable: false);
+                using var readKey = Registry.CurrentUser.OpenSubKey(_regPath, writable: false);
                 string[] valueNames;
                 if (readKey == null) {
                     valueNames = new string[0];
@@ -110,7 +110,7 @@ namespace TaskToolNet {
 
         private bool WriteToRegistry(int startIdx) {
             try {
-                var writeKey = Registry.CurrentUser.CreateSubKey(_regPath);
+                using var writeKey = Registry.CurrentUser.CreateSubKey(_regPath);
                 for (int i = startIdx; i < _filePaths.Count; i++) {
                     string valName = "File" + (i + 1).ToString();
                     writeKey.SetValue(valName, _filePaths[i]);
@@ -123,7 +123,7 @@ namespace TaskToolNet {
 
         private bool RemoveFromRegistry(int idxToRemove) {
             try {
-                var writeKey = Registry.CurrentUser.OpenSubKey(_regPath, writable: true);
+                using var writeKey = Registry.CurrentUser.OpenSubKey(_regPath, writable: true);
                 if (writeKey == null) {
                     return false;
                 }
