@@ -47,7 +47,7 @@ namespace RalroTia.View.Dialogs.Capture
                         if (!currentRowsSelect.Contains(itemCurrent))
                             currentRowsSelect.Add(itemCurrent);
                         //lay column tu so nho
-                        InsertElementAscending(indexColumns, cellInfo.Column.DisplayIndex);
+                        InsertElementAscending(indexColumns, dataGrid.Columns.IndexOf(cellInfo.Column));
 
                     }
                 }
