@@ -415,7 +415,7 @@ namespace RalroTia.View
                     return;
 
                 currentText = currentText.Trim();
-                currentText = currentText.Remove(0, valuesPosition + 1);
+                currentText = currentText.Remove(0, currentText.IndexOf('»') + 1);
                 valuesPosition = currentText.LastIndexOf("(");
 
                 if (valuesPosition == -1)
