@@ -75,6 +75,8 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
                     m_recorderViewModel.m_workspace.ActiveDocument.InsertText(GeneratedShellCode);
                     m_recorderViewModel.StartTheRecorder();
                 }
+                else
+                    IsStartRecordingEnabled = true;
             });
         }
 
