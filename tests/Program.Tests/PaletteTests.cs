@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using ICSharpCode.AvalonEdit.Document;
@@ -42,6 +43,11 @@ namespace Program.Tests {
             chosen.ActionCommand.Execute(null);
 
             Assert.Equal("UseWindow(\"Notepad\")\r\nanswer = MsgBox(\"Done\")\r\n\r\nEnd\r\n", doc.Text);
+
+            // a function dropped after its command was taken is collected: CommandFactory keeps no closed view model
+            var dropped = new Func<WeakReference>(() => { var pause = new G.Wait.WT_Pause(); _ = pause.ActionCommand; return new WeakReference(pause); })();
+            GC.Collect(); GC.WaitForPendingFinalizers(); GC.Collect();
+            Assert.False(dropped.IsAlive);
         }
 
         [Fact]
