@@ -109,7 +109,10 @@ namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
             Application.Current.MainWindow.WindowState = WindowState.Minimized;
 
             if (!writeCodeToFile(GeneratedShellCode))
+            {
+                Application.Current.MainWindow.WindowState = WindowState.Normal;
                 return;
+            }
 
             Workspace.s_broker.RecorderCodeEvent += S_broker_RecorderCodeEvent;
             m_workspace.RecorderStopped += OnRecorderStopped;
