@@ -1122,6 +1122,8 @@ namespace RalroTia.ViewModel
                 m_sendDebugStoppedDelegate = new SendDebugStoppedDelegate(this.OnDebugStop);
                 s_broker.DebugLineReachedCallback = m_sendDebugLineReachedDelegate;
                 s_broker.DebugStoppedCallback = m_sendDebugStoppedDelegate;
+                m_sendExecEndedDelegate = new SendExecEndedDelegate(this.OnExecutionEnd);
+                s_broker.ExecEndedCallback = m_sendExecEndedDelegate;
 
                 m_DebugStarted = true;
             }
