@@ -54,13 +54,16 @@ public class ClickOcr : ViewModelBase
 
     void M_window_Closing(object? sender, CancelEventArgs e)
     {
+        Workspace.s_broker.SendClickOcrEvent -= S_broker_SendClickOcrEvent;
         Broker.Native.FreeImageResources(m_hBitmap);
+        m_bitmap?.Dispose();
     }
 
     public ICommand ClickOnTextOCRCommand { get { return CommandFactory.GetCommand(OnStartCaptureAreaOcr); } }
 
     void OnStartCaptureAreaOcr(object parameter)
     {
+        Workspace.s_broker.SendClickOcrEvent -= S_broker_SendClickOcrEvent;
         Workspace.s_broker.SendClickOcrEvent += S_broker_SendClickOcrEvent;
         Workspace.s_broker.StartCaptureClickOcr(m_tessLang);
     }
@@ -75,6 +78,7 @@ public class ClickOcr : ViewModelBase
     private void S_broker_SendClickOcrEvent(string windowDescriptor, string ocrText, System.ValueType rect, IntPtr hBitmap, IntPtr hWnd)
     {
         Workspace.s_broker.SendClickOcrEvent -= S_broker_SendClickOcrEvent;
+        Broker.Native.FreeImageResources(m_hBitmap);
         m_hBitmap = hBitmap;
         m_hWndCaptured = hWnd;
         WindowDescriptor = windowDescriptor;
@@ -82,6 +86,7 @@ public class ClickOcr : ViewModelBase
         m_rcArea = (Rectangle)rect;
         if (!m_rcArea.IsEmpty)
         {
+            m_bitmap?.Dispose();
             m_bitmap = new Bitmap(m_rcArea.Width, m_rcArea.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             BitmapData bmpdata = m_bitmap.LockBits(new Rectangle(0, 0, m_bitmap.Width, m_bitmap.Height),
                                                             ImageLockMode.ReadWrite, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
