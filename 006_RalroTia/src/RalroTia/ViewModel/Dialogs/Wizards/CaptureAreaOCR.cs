@@ -43,7 +43,9 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
 
         private void M_window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            Workspace.s_broker.SendAreaOcrEvent -= new SendAreaOcrDelegate(S_broker_SendAreaOcrEvent);
             Broker.Native.FreeImageResources(m_hBitmap);
+            m_bitmap?.Dispose();
         }
 
         public ICommand CaptureAreaOCRCommand => CommandFactory.GetCommand(
@@ -51,18 +53,21 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
                 );
         private void OnStartCaptureAreaOcr(Object parameter)
         {
+            Workspace.s_broker.SendAreaOcrEvent -= new SendAreaOcrDelegate(S_broker_SendAreaOcrEvent);
             Workspace.s_broker.SendAreaOcrEvent += new SendAreaOcrDelegate(S_broker_SendAreaOcrEvent);
             Workspace.s_broker.StartCaptureAreaOcr(m_tessLang);
         }
         private void S_broker_SendAreaOcrEvent(string windowDescriptor, string ocrText, ValueType rect, nint hBitmap)
         {
             Workspace.s_broker.SendAreaOcrEvent -= new SendAreaOcrDelegate(S_broker_SendAreaOcrEvent);
+            Broker.Native.FreeImageResources(m_hBitmap);
             m_hBitmap = hBitmap;
             WindowDescriptor = windowDescriptor;
             OCRText = ocrText;
             m_rcArea = (System.Drawing.Rectangle)rect;
             if (!m_rcArea.IsEmpty)
             {
+                m_bitmap?.Dispose();
                 m_bitmap = new System.Drawing.Bitmap(
                         m_rcArea.Width, m_rcArea.Height,
                         System.Drawing.Imaging.PixelFormat.Format32bppArgb);
