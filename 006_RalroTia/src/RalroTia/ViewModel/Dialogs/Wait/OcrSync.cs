@@ -63,6 +63,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 
         private void M_window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            Workspace.s_broker.SendClickOcrEvent -= S_broker_SendClickOcrEvent;
             Workspace.s_broker.FreeImageResources(m_hBitmap);
         }
 
@@ -213,6 +214,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
         private void OnStartSelectImageOcr(object parameter)
         {
             IsCheckSuccess = null;
+            Workspace.s_broker.SendClickOcrEvent -= S_broker_SendClickOcrEvent;
             Workspace.s_broker.SendClickOcrEvent += S_broker_SendClickOcrEvent;
             Workspace.s_broker.StartCaptureClickOcr(m_tessLang);
         }
@@ -221,6 +223,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
             System.ValueType rect, nint hBitmap, nint hWnd)
         {
             Workspace.s_broker.SendClickOcrEvent -= S_broker_SendClickOcrEvent;
+            Workspace.s_broker.FreeImageResources(m_hBitmap);
             m_hBitmap = hBitmap;
             m_hWndCaptured = hWnd;
             WindowDescriptor = windowDescriptor;
