@@ -103,6 +103,9 @@ namespace RalroTia.ViewModel.Dialogs.Capture
 
 		private void OnStartSpy(object parameter)
 		{
+			Workspace.s_broker.UiaSpyInfoEvent -= new UiaSpyInfoDelegate(S_broker_UiaSpyInfoEvent);
+			Workspace.s_broker.HtmlSpyInfoEvent -= new HtmlSpyInfoDelegate(S_broker_HtmlSpyInfoEvent);
+			Workspace.s_broker.Win32SpyInfoEvent -= new Win32SpyInfoDelegate(S_broker_Win32SpyInfoEvent);
 			Workspace.s_broker.UiaSpyInfoEvent += new UiaSpyInfoDelegate(S_broker_UiaSpyInfoEvent);
 			Workspace.s_broker.HtmlSpyInfoEvent += new HtmlSpyInfoDelegate(S_broker_HtmlSpyInfoEvent);
 			Workspace.s_broker.Win32SpyInfoEvent += new Win32SpyInfoDelegate(S_broker_Win32SpyInfoEvent);
