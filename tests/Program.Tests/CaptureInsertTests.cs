@@ -1,7 +1,12 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
+using RalroTia.ViewModel;
 using RalroTia.ViewModel.Dialogs.Capture;
 using RalroTia.ViewModel.Dialogs.Wizards;
 using Xunit;
+using ClickImage = RalroTia.ViewModel.Dialogs.Click.Image;
 
 namespace Program.Tests {
     public class CaptureInsertTests {
@@ -46,6 +51,16 @@ namespace Program.Tests {
             wizard.First = "missing";
             wizard.IncludingStart = false;
             Assert.Equal("Paid: 5 EUR. Total: 42 EUR", wizard.FilterCapturedData());
+        }
+
+        // Click-on-image dialog, Define Area used twice: once the area has arrived the dialog is no longer on the static broker
+        [Fact]
+        public void ClickImageDialog_DefineArea_LeavesTheBrokerOnceTheAreaArrived() {
+            var dialog = (ClickImage)RuntimeHelpers.GetUninitializedObject(typeof(ClickImage));
+            dialog.DefineAreaCommand.Execute(null);
+            dialog.DefineAreaCommand.Execute(null);
+            var handlers = (Delegate)typeof(CLI.NativeBroker).GetField("SendDefineAreaEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Workspace.s_broker);
+            Assert.DoesNotContain(dialog, handlers?.GetInvocationList().Select(h => h.Target) ?? new object[0]);
         }
     }
 }

@@ -33,7 +33,10 @@ namespace RalroTia.ViewModel.Dialogs.Click
 
         private void M_window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            Workspace.s_broker.SendImageInfoEvent -= S_broker_SendImageInfoEvent;
+            Workspace.s_broker.SendDefineAreaEvent -= S_broker_SendDefineAreaEvent;
             Workspace.s_broker.FreeImageResources(m_hBitmap);
+            m_bitmap?.Dispose();
         }
 
         #endregion Constructor
@@ -96,6 +99,7 @@ namespace RalroTia.ViewModel.Dialogs.Click
 
         private void OnSelectImage(object parameter)
         {
+            Workspace.s_broker.SendImageInfoEvent -= S_broker_SendImageInfoEvent;
             Workspace.s_broker.SendImageInfoEvent += S_broker_SendImageInfoEvent;
             Workspace.s_broker.StartSelectImage();
         }
@@ -108,11 +112,13 @@ namespace RalroTia.ViewModel.Dialogs.Click
         private void S_broker_SendImageInfoEvent(nint hBitmap, string windowDescriptor, System.ValueType rect)
         {
             Workspace.s_broker.SendImageInfoEvent -= S_broker_SendImageInfoEvent;
+            Workspace.s_broker.FreeImageResources(m_hBitmap);
             m_hBitmap = hBitmap;
             TargetWindow = windowDescriptor;
             m_rcCaptured = (System.Drawing.Rectangle)rect;
             if (!m_rcCaptured.IsEmpty)
             {
+                m_bitmap?.Dispose();
                 m_bitmap = new Bitmap(m_rcCaptured.Width, m_rcCaptured.Height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 System.Drawing.Imaging.BitmapData bmpData = m_bitmap.LockBits(
                    new System.Drawing.Rectangle(0, 0, m_bitmap.Width, m_bitmap.Height),
@@ -143,7 +149,7 @@ namespace RalroTia.ViewModel.Dialogs.Click
                         m_bitmap.Save(BitmapPath, System.Drawing.Imaging.ImageFormat.Bmp);
                         CanPaste = !string.IsNullOrEmpty(TargetWindow);
                     }
-                    catch (System.Exception) { CanPaste = false; }
+                    catch (System.Exception) { CanPaste = false; BitmapPath = null; RaisePropertyChanged("BitmapPath"); }
                 }
                 else
                     CanPaste = false;
@@ -173,17 +179,18 @@ namespace RalroTia.ViewModel.Dialogs.Click
                 BitmapPath = dlg.FileName;
                 try
                 {
+                    m_bitmap?.Dispose();
                     m_bitmap = new Bitmap(BitmapPath);
                     CanPaste = !string.IsNullOrEmpty(TargetWindow);
                     showBitmap();
                 }
                 catch (System.IO.FileNotFoundException)
                 {
-                    m_bitmap = null;
+                    m_bitmap = null; BitmapPath = null; Preview = null; CanPaste = false;
                 }
                 catch (System.ArgumentException)
                 {
-                    m_bitmap = null;
+                    m_bitmap = null; BitmapPath = null; Preview = null; CanPaste = false;
                 }
                 RaisePropertyChanged("BitmapPath");
             }
@@ -195,11 +202,13 @@ namespace RalroTia.ViewModel.Dialogs.Click
         public IEnhancedCommand DefineAreaCommand => CommandFactory.GetCommand(OnDefineArea, (p) => CheckArea);
         private void OnDefineArea(object parameter)
         {
+            Workspace.s_broker.SendDefineAreaEvent -= S_broker_SendDefineAreaEvent;
             Workspace.s_broker.SendDefineAreaEvent += S_broker_SendDefineAreaEvent;
             Workspace.s_broker.StartSelectArea();
         }
         private void S_broker_SendDefineAreaEvent(System.ValueType rect)
         {
+            Workspace.s_broker.SendDefineAreaEvent -= S_broker_SendDefineAreaEvent;
             m_rcArea = (System.Drawing.Rectangle)rect;
         }
         #endregion DefineAreaCommand
