@@ -33,7 +33,9 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 
 		private void M_window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			Workspace.s_broker.SendImageInfoEvent -= new SendImageInfoDelegate(S_broker_SendImageInfoEvent);
 			Workspace.s_broker.FreeImageResources(m_hBitmap);
+			m_bitmap?.Dispose();
 		}
 
 		private ViewModelBase _currentViewModel;
@@ -77,6 +79,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 		public ICommand SelectImageCommand { get { return CommandFactory.GetCommand(OnSelectImage); } }
 		private void OnSelectImage(object parameter) 
 		{
+			Workspace.s_broker.SendImageInfoEvent -= new SendImageInfoDelegate(S_broker_SendImageInfoEvent);
 			Workspace.s_broker.SendImageInfoEvent += new SendImageInfoDelegate(S_broker_SendImageInfoEvent);
 			Workspace.s_broker.StartSelectImage();
 		}
@@ -84,11 +87,13 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 		private void S_broker_SendImageInfoEvent(System.IntPtr hBitmap, string windowDescriptor, System.ValueType rect)
 		{
 			Workspace.s_broker.SendImageInfoEvent -= new SendImageInfoDelegate(S_broker_SendImageInfoEvent);
+			Workspace.s_broker.FreeImageResources(m_hBitmap);
 			m_hBitmap = hBitmap;
 			TargetWindow = windowDescriptor;
 			m_rcCaptured = (System.Drawing.Rectangle)rect;
 			if (!m_rcCaptured.IsEmpty)
 			{
+				m_bitmap?.Dispose();
 				m_bitmap = new System.Drawing.Bitmap(m_rcCaptured.Width, m_rcCaptured.Height, PixelFormat.Format32bppArgb);
 				var bitmapData = m_bitmap.LockBits(new System.Drawing.Rectangle(0, 0, m_bitmap.Width, m_bitmap.Height),
 														ImageLockMode.ReadWrite, m_bitmap.PixelFormat);
@@ -118,7 +123,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 
 						CanPaste = !string.IsNullOrEmpty(TargetWindow);
 					}
-					catch (System.Exception) { CanPaste = false; }
+					catch (System.Exception) { CanPaste = false; BitmapPath = null; RaisePropertyChanged("BitmapPath"); }
 				}
 				else
 					CanPaste = false;
@@ -149,13 +154,14 @@ namespace RalroTia.ViewModel.Dialogs.Wait
 
 				try
 				{
+					m_bitmap?.Dispose();
 					m_bitmap = new System.Drawing.Bitmap(BitmapPath);
 					CanPaste = !string.IsNullOrEmpty(TargetWindow);
 
 					showBitmap();
 				}
-				catch (FileNotFoundException) { m_bitmap = null; }
-				catch (System.ArgumentException) { m_bitmap = null; }
+				catch (FileNotFoundException) { m_bitmap = null; BitmapPath = null; Preview = null; CanPaste = false; }
+				catch (System.ArgumentException) { m_bitmap = null; BitmapPath = null; Preview = null; CanPaste = false; }
 
 				RaisePropertyChanged("BitmapPath");
 			}
