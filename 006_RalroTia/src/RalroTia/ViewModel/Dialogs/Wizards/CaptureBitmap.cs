@@ -30,7 +30,9 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
 
         private void M_window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            Workspace.s_broker.SendImageInfoEvent -= S_broker_SendImageInfoEvent;
             Workspace.s_broker.FreeImageResources(m_hBitmap);
+            m_bitmap?.Dispose();
         }
 
         private bool CanPaste
@@ -74,6 +76,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
 
         private void OnSelectImage(object parameter)
         {
+            Workspace.s_broker.SendImageInfoEvent -= S_broker_SendImageInfoEvent;
             Workspace.s_broker.SendImageInfoEvent += S_broker_SendImageInfoEvent;
             Workspace.s_broker.StartSelectImage();
         }
@@ -83,6 +86,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
             int height;
             int width;
             Workspace.s_broker.SendImageInfoEvent -= S_broker_SendImageInfoEvent;
+            Workspace.s_broker.FreeImageResources(m_hBitmap);
             this.m_hBitmap = hBitmap;
 
             TargetWindow = windowDescriptor;
@@ -93,6 +97,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
                 width = m_rcCaptured.Width;
                 height = m_rcCaptured.Height;
 
+                m_bitmap?.Dispose();
                 m_bitmap = new System.Drawing.Bitmap(
                     width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
                 BitmapData bmpData = m_bitmap.LockBits(
@@ -127,7 +132,8 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
                     }
                     catch (Exception)
                     {
-
+                        BitmapPath = null;
+                        RaisePropertyChanged("BitmapPath");
                     }
                 }
             }
@@ -152,15 +158,16 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
                 BitmapPath = openFileDlg.FileName;
                 try
                 {
+                    m_bitmap?.Dispose();
                     m_bitmap = new System.Drawing.Bitmap(BitmapPath);
                 }
                 catch (System.IO.FileNotFoundException)
                 {
-                    m_bitmap = null;
+                    m_bitmap = null; BitmapPath = null;
                 }
                 catch (System.ArgumentException)
                 {
-                    m_bitmap = null;
+                    m_bitmap = null; BitmapPath = null;
                 }
 
                 RaisePropertyChanged("BitmapPath");
