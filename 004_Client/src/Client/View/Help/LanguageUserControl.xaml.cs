@@ -21,10 +21,13 @@ namespace Client.View.Help {
 
         private void OnHtmlLoadCompleted(object docCompleteSender, RoutedEventArgs d) {
             if (docCompleteSender is HtmlPanel browser) {
-                browser.LinkClicked += (s, e) => {
-                    LanguageViewModel.OpenHelpPage(e.Data.Link);
-                };
+                browser.LinkClicked -= OnHtmlLinkClicked;
+                browser.LinkClicked += OnHtmlLinkClicked;
             }
+        }
+
+        private void OnHtmlLinkClicked(object s, LinkClickedEventArgs e) {
+            LanguageViewModel.OpenHelpPage(e.Data.Link);
         }
 
         private void treeFunctions_SelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> d) {
