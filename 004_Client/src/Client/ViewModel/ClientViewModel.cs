@@ -76,7 +76,7 @@ namespace Client.ViewModel
         {
             try
             {
-                RegistryKey settingsKey = Registry.CurrentUser.OpenSubKey(RegistryLocations.GetGlobalRegKey());
+                using RegistryKey settingsKey = Registry.CurrentUser.OpenSubKey(RegistryLocations.GetGlobalRegKey());
                 if (settingsKey != null)
                 {
                     string id = settingsKey.GetValue("AccountId") as string;
