@@ -95,6 +95,19 @@ namespace Program.Tests {
                 Assert.Equal(2, items.Count);
                 Assert.Equal(("New release", 14.0, "visible", "http://127.0.0.1/get"), (items[0].Paragraph1, items[0].P1FontSize, items[0].B1Visibility, items[0].B1Link));
                 Assert.Equal("Second", items[1].Line1);
+
+                // A feed that stalls half-way: once the read times out, its connection is closed
+                serving = System.Threading.Tasks.Task.Run(() => {
+                    using var client = listener.AcceptTcpClient();
+                    var stream = client.GetStream();
+                    var reader = new StreamReader(stream);
+                    while (!string.IsNullOrEmpty(reader.ReadLine())) { }
+                    stream.Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 100\r\n\r\n<rss>"));
+                    stream.ReadTimeout = 15000;
+                    return stream.Read(new byte[1]) == 0 ? "closed" : "more";
+                });
+                Assert.Empty((List<RssItem>)download.Invoke(null, null));
+                Assert.Equal("closed", serving.Result);
             } finally {
                 Environment.SetEnvironmentVariable("CLIENT_FEED_URL", null);
                 listener.Stop();

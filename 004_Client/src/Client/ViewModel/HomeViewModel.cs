@@ -76,7 +76,7 @@ namespace Client.ViewModel
                 request.ReadWriteTimeout = 5000;
 
                 // Get response
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+                using HttpWebResponse response = (HttpWebResponse)request.GetResponse();
                 using (var stream = new MemoryStream())
                 {
                     // Copy stream
