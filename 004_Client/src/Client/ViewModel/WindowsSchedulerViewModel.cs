@@ -17,6 +17,7 @@ namespace Client.ViewModel
         private List<ViewModelBase> _views;
 
         private List<Task> Tasks;
+        private TaskService _taskService;
         private Visibility _notFound;
 
         public Visibility NotFound
@@ -63,8 +64,9 @@ namespace Client.ViewModel
         {
             try
             {
-                TaskService ts = new TaskService();
-                TaskFolder folder = ts.GetFolder("WinTask");
+                _taskService?.Dispose();
+                _taskService = new TaskService();
+                TaskFolder folder = _taskService.GetFolder("WinTask");
                 if (folder != null)
                 {
                     foreach (Task task in folder.Tasks)
@@ -74,8 +76,9 @@ namespace Client.ViewModel
                 }
 
             }
-            catch(Exception )
+            catch(Exception e)
             {
+                MessageBox.Show(e.Message, "Could not read the tasks of the WinTask folder");
             }
 
 
