@@ -152,6 +152,7 @@ namespace Program.Tests {
             var task = list.Tasks.Single(t => t.TaskName == "client-nightly");
             Assert.Equal(("05/06/2024 07:05:00", "agent", "pw"), (Stored(task.Id).DisplayFrequency, Stored(task.Id).m_User, Stored(task.Id).m_Password));
 
+            Assert.DoesNotContain(new[] { list.RunTaskCommand, list.EditTaskCommand, list.DuplicateTaskCommand, list.DeleteTaskCommand }, c => c.CanExecute(null)); // nothing selected
             list.SelectedTask = task;
             list.EditTaskCommand.Execute(null);
             Assert.Equal(("client-nightly", "7", true, "agent"), (form.TaskName, form.StartTaskTime.Hour, form.ForceLogin, form.User));

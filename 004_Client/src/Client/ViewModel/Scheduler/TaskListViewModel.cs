@@ -121,7 +121,7 @@ namespace Client.ViewModel.Scheduler
             {
                 if (runTaskCommand == null)
                 {
-                    runTaskCommand = new RelayCommand(p => OnRunTask(p), p => true);
+                    runTaskCommand = new RelayCommand(p => OnRunTask(p), p => SelectedTask != null);
                 }
 
                 return runTaskCommand;
@@ -146,7 +146,7 @@ namespace Client.ViewModel.Scheduler
                 if (duplicateTaskCommand == null)
                 {
                     duplicateTaskCommand = new RelayCommand(p => DuplicateTask(p),
-                                                        p => true);
+                                                        p => SelectedTask != null);
                 }
 
                 return duplicateTaskCommand;
@@ -171,7 +171,7 @@ namespace Client.ViewModel.Scheduler
                 if (editTaskCommand == null)
                 {
                     editTaskCommand = new RelayCommand(p => OnEditTask(p),
-                                                        p => true);
+                                                        p => SelectedTask != null);
                 }
                 return editTaskCommand;
             }
@@ -194,7 +194,7 @@ namespace Client.ViewModel.Scheduler
                 if (deleteTaskCommand == null)
                 {
                     deleteTaskCommand = new RelayCommand(p => OnDeleteTask(p),
-                                                        p => true);
+                                                        p => SelectedTask != null);
                 }
 
                 return deleteTaskCommand;
