@@ -127,9 +127,16 @@ namespace Client.ViewModel.Help
                 catch (SQLiteException ex)
                 {
                     Console.WriteLine(ex.Message);
+                    ShowDatabaseError(ex.Message);
                     c.Close();
                 }
             }
+        }
+
+        // Apart from generateObjectsFromDatabase, so that building the tree loads no WPF assembly unless a box is shown
+        private static void ShowDatabaseError(string message)
+        {
+            MessageBox.Show(message, "Exception while reading the help database");
         }
         }
 }
