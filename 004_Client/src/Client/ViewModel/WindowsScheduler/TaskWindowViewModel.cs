@@ -707,6 +707,11 @@ namespace Client.ViewModel.WindowsScheduler
                 triggerData.Type = TriggersType.OnRepeat;
             }
 
+            if (!new[] { RecurDays, Hour, Minute, RepeatHours, RepeatMinutes }.All(field => int.TryParse(field, out _)))
+            {
+                MessageBox.Show("Please enter a number in each number field.");
+                return;
+            }
             triggerData.Recurrence = int.Parse(RecurDays);
 
 
@@ -821,6 +826,11 @@ namespace Client.ViewModel.WindowsScheduler
                 triggerData.Type = TriggersType.OnRepeat;
             }
 
+            if (!new[] { RecurDays, Hour, Minute, RepeatHours, RepeatMinutes }.All(field => int.TryParse(field, out _)))
+            {
+                MessageBox.Show("Please enter a number in each number field.");
+                return;
+            }
             triggerData.Recurrence = int.Parse(RecurDays);
 
 
