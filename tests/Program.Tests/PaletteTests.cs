@@ -73,6 +73,7 @@ namespace Program.Tests {
             // the spy dialog hands its descriptor back as the line it would paste: "desc"\n
             Assert.Equal("UseWindow(\"NOTEPAD.EXE|Edit|Untitled|1\", NoActivate)\r\n",
                 Line(new G.WindowsManagement.WT_UseWindow(), "\"NOTEPAD.EXE|Edit|Untitled|1\"\n", "NoActivate"));
+            Assert.Equal("UseWindow(\"\")\r\n", Line(new G.WindowsManagement.WT_UseWindow(), "\"")); // a lone quote is an opened literal
         }
 
         [Fact]

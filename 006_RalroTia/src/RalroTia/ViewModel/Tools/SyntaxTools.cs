@@ -16,7 +16,7 @@ namespace RalroTia.ViewModel.Tools
 
             string value = initialValue;
             bool startsWithQuote = value[0] == '"';
-            bool endsWithQuote = value[value.Length - 1] == '"';
+            bool endsWithQuote = value.Length > 1 && value[value.Length - 1] == '"';
             if (startsWithQuote | endsWithQuote)
             {
                 if (!startsWithQuote)
