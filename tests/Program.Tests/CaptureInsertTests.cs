@@ -1,3 +1,4 @@
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using RalroTia.ViewModel.Dialogs.Capture;
 using RalroTia.ViewModel.Dialogs.Wizards;
@@ -46,6 +47,16 @@ namespace Program.Tests {
             wizard.First = "missing";
             wizard.IncludingStart = false;
             Assert.Equal("Paid: 5 EUR. Total: 42 EUR", wizard.FilterCapturedData());
+        }
+
+        // Send Email wizard: a quote typed into an address goes into its literal as Chr$(34) (OnPaste closes the dialog, so
+        // the test takes the carbon copy argument)
+        [Fact]
+        public void SendEmailWizard_WritesAQuoteInAnAddressAsChr34() {
+            var wizard = (SendEmail)RuntimeHelpers.GetUninitializedObject(typeof(SendEmail));
+            wizard.CarbonCopy = "\"Boss\" <b@x.com>";
+            var carbonCopy = typeof(SendEmail).GetMethod("getOptCarbonCopy", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(",\"\"+Chr$(34)+\"Boss\"+Chr$(34)+\" <b@x.com>\"", carbonCopy.Invoke(wizard, null));
         }
     }
 }

@@ -53,5 +53,13 @@ namespace RalroTia.ViewModel.Tools
             }
             return varName;
         }
+
+        /// <summary>
+        /// Writes each double quote of a text that goes inside a string literal as "+Chr$(34)+"
+        /// </summary>
+        public static string EscapeQuotes(string text)
+        {
+            return text?.Replace("\"", "\"+Chr$(34)+\"");
+        }
     }
 }

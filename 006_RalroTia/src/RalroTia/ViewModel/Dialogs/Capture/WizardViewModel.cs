@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Input;
 using RalroTia.Command;
 using RalroTia.View.Dialogs.Capture;
+using RalroTia.ViewModel.Tools;
 
 namespace RalroTia.ViewModel.Dialogs.Capture
 {
@@ -179,7 +180,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                 }
                 else if(!isTable(SelectSource.Tag))
                 {
-                    string code = $"UsePage(\"{SelectSource.PageTitle}\")\n";
+                    string code = $"UsePage(\"{SyntaxTools.EscapeQuotes(SelectSource.PageTitle)}\")\n";
                     code += $"\tret = CaptureHTML({ChangeSource.HtmlDescriptor},captured_string$)\n";
                     m_workspace.ActiveDocument?.InsertText(code);
                     m_window.Close();
@@ -201,8 +202,8 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                         code = $"{var} = Capture$({SelectSource.WindowName},1,1)\n";
                     else
                     {
-                        string inputArgument1 = string.IsNullOrEmpty(FilterText.First) ? "\"\"" : $"\"{FilterText.First}\"";
-                        string inputArgument2 = string.IsNullOrEmpty(FilterText.Last) ? "\"\"" : $"\"{FilterText.Last}\"";
+                        string inputArgument1 = string.IsNullOrEmpty(FilterText.First) ? "\"\"" : $"\"{SyntaxTools.EscapeQuotes(FilterText.First)}\"";
+                        string inputArgument2 = string.IsNullOrEmpty(FilterText.Last) ? "\"\"" : $"\"{SyntaxTools.EscapeQuotes(FilterText.Last)}\"";
                         string argument3 = FilterText.IncludingStart ? "included" : "excluded";
                         string argument4 = FilterText.IncludingEnd ? "included" : "excluded";
                         code += $"{var} = ExtractBetween$(captured_string$, {inputArgument1}, {argument3}, {inputArgument2}, {argument4})\n";
@@ -262,7 +263,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                 {
                     if (m_workspace.ActiveDocument == null)
                         return;
-                    string code = $"UsePage(\"{SelectSource.PageTitle}\")\n";
+                    string code = $"UsePage(\"{SyntaxTools.EscapeQuotes(SelectSource.PageTitle)}\")\n";
                     string range = "";
                     List<string> captureTableHTMLArrays = new List<string>();
                     if (FilterTable.SelectedRows.Count <= FilterTable.SelectedColumns.Count)
@@ -314,7 +315,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
                 {
                     if (m_workspace.ActiveDocument == null)
                         return;
-                    string code = $"UsePage(\"{SelectSource.PageTitle}\")\n";
+                    string code = $"UsePage(\"{SyntaxTools.EscapeQuotes(SelectSource.PageTitle)}\")\n";
                     string range = "";
                     List<string> captureTableHTMLArrays = new List<string>();
                     if (FilterTable.SelectedRows.Count <= FilterTable.SelectedColumns.Count)

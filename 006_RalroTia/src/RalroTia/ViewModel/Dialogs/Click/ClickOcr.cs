@@ -13,6 +13,7 @@ using System.Windows.Media.Imaging;
 using Base;
 using Command;
 using NativeBroker;
+using Tools;
 using View.Dialogs.Click;
 using Wizards;
 
@@ -105,7 +106,7 @@ public class ClickOcr : ViewModelBase
     {
         var script = "ret = UseOCREngine(3)\n";
         script += "UseWindow(" + WindowDescriptor + ")\n\t";
-        script += String.Format("ClickOnTextOCR(\"{0}\",{1},{2},InArea({3}),{4},{5},\"{6}\")\n", TextToCheck, m_mouseButton, getClick(), getArea(), XOffset, YOffset, m_tessLang);
+        script += String.Format("ClickOnTextOCR(\"{0}\",{1},{2},InArea({3}),{4},{5},\"{6}\")\n", SyntaxTools.EscapeQuotes(TextToCheck), m_mouseButton, getClick(), getArea(), XOffset, YOffset, m_tessLang);
         m_workspace.ActiveDocument.InsertText(script, -1);
         m_window.Close();
     }

@@ -3,6 +3,7 @@ namespace RalroTia.ViewModel.Dialogs.Click;
 using System.Windows.Input;
 using Base;
 using Command;
+using Tools;
 using View.Dialogs.Click;
 using ViewModel.Dialogs.Wait;
 
@@ -60,7 +61,7 @@ public class ClickText : ViewModelBase
     {
         string script = "UseWindow(" + windowDescriptor + ")\n\t";
         script += "ClickOnText(\"";
-        script += text;
+        script += SyntaxTools.EscapeQuotes(text);
         script += "\",0,0,single,left)\n";
         m_workspace.ActiveDocument.InsertText(script, -1);
         m_window.Close();

@@ -3,6 +3,7 @@ using System.Windows.Input;
 using RalroTia.Command;
 using RalroTia.View.Dialogs.Wizards;
 using RalroTia.ViewModel.Base;
+using RalroTia.ViewModel.Tools;
 
 namespace RalroTia.ViewModel.Dialogs.Wizards
 {
@@ -171,8 +172,8 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
             else
                 bodyText = "!" + BodyTextFile;
 
-            scriptstring = "ret = SendEmail(\"" + FromAddress + "\",\"" + ToAddress + "\",\"" +
-                Subject + "\",\"" + bodyText + "\"" + getOptAttachments() + getOptCarbonCopy() + ")\n";
+            scriptstring = "ret = SendEmail(\"" + SyntaxTools.EscapeQuotes(FromAddress) + "\",\"" + SyntaxTools.EscapeQuotes(ToAddress) + "\",\"" +
+                SyntaxTools.EscapeQuotes(Subject) + "\",\"" + SyntaxTools.EscapeQuotes(bodyText) + "\"" + getOptAttachments() + getOptCarbonCopy() + ")\n";
 
 
             theWorkspace.ActiveDocument.InsertText(scriptstring, -1);
@@ -181,7 +182,7 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
 
         private string getOptCarbonCopy()
         {
-            return string.IsNullOrEmpty(CarbonCopy)?"":",\"" + CarbonCopy + "\"";
+            return string.IsNullOrEmpty(CarbonCopy)?"":",\"" + SyntaxTools.EscapeQuotes(CarbonCopy) + "\"";
         }
 
         private string getOptAttachments()
