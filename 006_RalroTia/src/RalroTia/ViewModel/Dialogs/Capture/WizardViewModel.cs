@@ -128,8 +128,9 @@ namespace RalroTia.ViewModel.Dialogs.Capture
             string row = match.Groups[2].Value;
             if (increaseColumn)
             {
-                char c = (char)(col.Last() + offset);
-                col = col.Substring(0, col.Length - 1) + c.ToString();
+                int n = col.Aggregate(0, (sum, c) => sum * 26 + c - 'A' + 1) + offset; // A = 1, Z = 26, AA = 27
+                for (col = ""; n > 0; n = (n - 1) / 26)
+                    col = (char)('A' + (n - 1) % 26) + col;
             }
             else
             {
