@@ -162,12 +162,12 @@ namespace RalroTia.ViewModel.Dialogs.Recorder
             if (str.Contains("\""))
             {
                 // if more words containing spaces are quoted,
-                // split them in pieces separated by spaces.
+                // split them in pieces separated by spaces; the words outside quotes are kept unquoted.
 
-                Regex r = new Regex("(?<=\")[^\"]*(?=\")");  
+                Regex r = new Regex("\"[^\"]*\"|[^\"\\s]+");  
                 var matches = r.Matches(str);
                 string[] words = matches.Cast<Match>().Select(m => m.Value).ToArray();
-                return string.Join("+\" \"+", words.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => decorateChr(s)).ToArray());
+                return string.Join("+\" \"+", words.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => s[0] == '"' ? decorateChr(s.Trim('"')) : "\"" + s + "\"").ToArray());
             }
 
             return "\"" + str + "\"";
