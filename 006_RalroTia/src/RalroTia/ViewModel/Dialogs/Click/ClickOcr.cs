@@ -235,7 +235,7 @@ public class ClickOcr : ViewModelBase
         {
             showSuccess(false);
         }
-        else if (Broker.Native.CheckClickOcr(m_hWndCaptured, m_rcArea, m_tessLang, TextToCheck, int.Parse(XOffset), int.Parse(YOffset)))
+        else if (Broker.Native.CheckClickOcr(m_hWndCaptured, m_rcArea, m_tessLang, TextToCheck, int.TryParse(XOffset, out int x) ? x : 0, int.TryParse(YOffset, out int y) ? y : 0))
         {
             showSuccess(true);
         }
