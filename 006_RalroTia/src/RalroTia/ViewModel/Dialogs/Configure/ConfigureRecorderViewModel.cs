@@ -48,7 +48,8 @@ public class ConfigureRecorderViewModel : ViewModelBase
         RecorderSettings.EncryptWebPasswords = EncryptWP ? 1 : 0;
         RecorderSettings.NewScriptUnicode = Unicode ? 1 : 0;
         RecorderSettings.InsertPauseFunctions = InsertPauseFunc ? 1 : 0;
-        RecorderSettings.MinimumWaitTime = int.Parse(WaitTime);
+        if (int.TryParse(WaitTime, out int waitTime)) // an empty or non-numeric field keeps the current wait time
+            RecorderSettings.MinimumWaitTime = waitTime;
         RecorderSettings.EnableInsertLines = EnableInsertLines;
         RecorderSettings.InsertLinesKey = _insertLinesKey;
         RecorderSettings.Write();
