@@ -37,6 +37,8 @@ namespace RalroTia.ViewModel.Dialogs.Wizards.DialogElements
 
         public DialogDefButton()
         {
+            this.w = 100;
+            this.h = 40;
             this.m_window = new DialogDefButton_UC(this);
          }
 
