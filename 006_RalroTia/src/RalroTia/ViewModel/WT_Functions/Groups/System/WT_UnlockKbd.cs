@@ -7,7 +7,7 @@ namespace RalroTia.ViewModel.WT_Functions.Groups.System
         public WT_UnlockKbd() : base()
         {
             Name = "UnlockKbd";
-            Description = Properties.Resources.Functions_LockKbd_Description;
+            Description = Properties.Resources.Functions_UnlockKbd_Description;
             _helpLink = Properties.Resources.Help_UnlockKbd;
         }
 
