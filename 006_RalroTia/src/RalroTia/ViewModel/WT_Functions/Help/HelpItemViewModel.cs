@@ -128,9 +128,10 @@ namespace RalroTia.ViewModel.WT_Functions.Help
                 while (hasBraces)
                 {
                     closeBrace = text.IndexOf(']', brace + 1);
-                    if (closeBrace == -1)// if no ending brace, return what we have
+                    if (closeBrace == -1)// if no ending brace, keep the rest as text
                     {
-                        return usage;
+                        usage.Inlines.Add(text.Substring(brace));
+                        break;
                     }
                     string word = text.Substring(brace + 1, closeBrace - brace - 1);
 
