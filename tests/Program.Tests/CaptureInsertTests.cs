@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using RalroTia.ViewModel;
 using RalroTia.ViewModel.Dialogs.Capture;
+using RalroTia.ViewModel.Dialogs.Recorder;
 using RalroTia.ViewModel.Dialogs.Wizards;
 using Xunit;
 using ClickImage = RalroTia.ViewModel.Dialogs.Click.Image;
@@ -61,6 +62,23 @@ namespace Program.Tests {
             dialog.DefineAreaCommand.Execute(null);
             var handlers = (Delegate)typeof(CLI.NativeBroker).GetField("SendDefineAreaEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Workspace.s_broker);
             Assert.DoesNotContain(dialog, handlers?.GetInvocationList().Select(h => h.Target) ?? new object[0]);
+        }
+
+        // Send Email wizard: a quote typed into an address goes into its literal as Chr$(34) (OnPaste closes the dialog, so
+        // the test takes the carbon copy argument)
+        [Fact]
+        public void SendEmailWizard_WritesAQuoteInAnAddressAsChr34() {
+            var wizard = (SendEmail)RuntimeHelpers.GetUninitializedObject(typeof(SendEmail));
+            wizard.CarbonCopy = "\"Boss\" <b@x.com>";
+            var carbonCopy = typeof(SendEmail).GetMethod("getOptCarbonCopy", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.Equal(",\"\"+Chr$(34)+\"Boss\"+Chr$(34)+\" <b@x.com>\"", carbonCopy.Invoke(wizard, null));
+        }
+
+        // Recorder, launch a program: the Shell line pasted before the recording keeps the parameters as launched
+        [Fact]
+        public void LaunchProgram_ShellLineKeepsTheWordsOutsideQuotes() {
+            var launch = new LaunchProgramViewModel(null) { SelectedProgram = "notepad.exe", SelectedParams = "\"C:\\a b.txt\" /p" };
+            Assert.Equal("Shell(\"notepad.exe\"+\" \"+Chr$(34)+\"C:\\a b.txt\"+Chr$(34)+\" \"+\"/p\", 1)", launch.GeneratedShellCode);
         }
     }
 }

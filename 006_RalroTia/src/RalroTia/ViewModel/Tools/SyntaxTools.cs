@@ -16,7 +16,7 @@ namespace RalroTia.ViewModel.Tools
 
             string value = initialValue;
             bool startsWithQuote = value[0] == '"';
-            bool endsWithQuote = value[value.Length - 1] == '"';
+            bool endsWithQuote = value.Length > 1 && value[value.Length - 1] == '"';
             if (startsWithQuote | endsWithQuote)
             {
                 if (!startsWithQuote)
@@ -52,6 +52,14 @@ namespace RalroTia.ViewModel.Tools
                 varName += STRING_VAR_SUFFIX;
             }
             return varName;
+        }
+
+        /// <summary>
+        /// Writes each double quote of a text that goes inside a string literal as "+Chr$(34)+"
+        /// </summary>
+        public static string EscapeQuotes(string text)
+        {
+            return text?.Replace("\"", "\"+Chr$(34)+\"");
         }
     }
 }

@@ -13,6 +13,7 @@ using System.Windows.Media.Imaging;
 using Base;
 using Command;
 using NativeBroker;
+using Tools;
 using View.Dialogs.Click;
 using Wizards;
 
@@ -110,7 +111,7 @@ public class ClickOcr : ViewModelBase
     {
         var script = "ret = UseOCREngine(3)\n";
         script += "UseWindow(" + WindowDescriptor + ")\n\t";
-        script += String.Format("ClickOnTextOCR(\"{0}\",{1},{2},InArea({3}),{4},{5},\"{6}\")\n", TextToCheck, m_mouseButton, getClick(), getArea(), XOffset, YOffset, m_tessLang);
+        script += String.Format("ClickOnTextOCR(\"{0}\",{1},{2},InArea({3}),{4},{5},\"{6}\")\n", SyntaxTools.EscapeQuotes(TextToCheck), m_mouseButton, getClick(), getArea(), XOffset, YOffset, m_tessLang);
         m_workspace.ActiveDocument.InsertText(script, -1);
         m_window.Close();
     }
@@ -239,7 +240,7 @@ public class ClickOcr : ViewModelBase
         {
             showSuccess(false);
         }
-        else if (Broker.Native.CheckClickOcr(m_hWndCaptured, m_rcArea, m_tessLang, TextToCheck, int.Parse(XOffset), int.Parse(YOffset)))
+        else if (Broker.Native.CheckClickOcr(m_hWndCaptured, m_rcArea, m_tessLang, TextToCheck, int.TryParse(XOffset, out int x) ? x : 0, int.TryParse(YOffset, out int y) ? y : 0))
         {
             showSuccess(true);
         }
