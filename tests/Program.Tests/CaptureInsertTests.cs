@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Runtime.CompilerServices;
 using RalroTia.ViewModel;
 using RalroTia.ViewModel.Dialogs.Capture;
-using RalroTia.ViewModel.Dialogs.Recorder;
 using RalroTia.ViewModel.Dialogs.Wizards;
 using Xunit;
 using ClickImage = RalroTia.ViewModel.Dialogs.Click.Image;
@@ -72,13 +71,6 @@ namespace Program.Tests {
             wizard.CarbonCopy = "\"Boss\" <b@x.com>";
             var carbonCopy = typeof(SendEmail).GetMethod("getOptCarbonCopy", BindingFlags.NonPublic | BindingFlags.Instance);
             Assert.Equal(",\"\"+Chr$(34)+\"Boss\"+Chr$(34)+\" <b@x.com>\"", carbonCopy.Invoke(wizard, null));
-        }
-
-        // Recorder, launch a program: the Shell line pasted before the recording keeps the parameters as launched
-        [Fact]
-        public void LaunchProgram_ShellLineKeepsTheWordsOutsideQuotes() {
-            var launch = new LaunchProgramViewModel(null) { SelectedProgram = "notepad.exe", SelectedParams = "\"C:\\a b.txt\" /p" };
-            Assert.Equal("Shell(\"notepad.exe\"+\" \"+Chr$(34)+\"C:\\a b.txt\"+Chr$(34)+\" \"+\"/p\", 1)", launch.GeneratedShellCode);
         }
     }
 }

@@ -32,6 +32,8 @@ namespace Program.Tests {
             var launch = new RalroTia.ViewModel.Dialogs.Recorder.LaunchProgramViewModel(null) {
                 SelectedProgram = "C:\\app.exe", SelectedParams = "\"C:\\docs\\a b.txt\"", OpeningMode = "Minimized" };
             Assert.Equal("Shell(\"C:\\app.exe\"+\" \"+Chr$(34)+\"C:\\docs\\a b.txt\"+Chr$(34), 2)", launch.GeneratedShellCode);
+            launch.SelectedParams = "\"C:\\docs\\a b.txt\" /p"; // the words outside the quotes are kept
+            Assert.Equal("Shell(\"C:\\app.exe\"+\" \"+Chr$(34)+\"C:\\docs\\a b.txt\"+Chr$(34)+\" \"+\"/p\", 2)", launch.GeneratedShellCode);
         }
     }
 }
