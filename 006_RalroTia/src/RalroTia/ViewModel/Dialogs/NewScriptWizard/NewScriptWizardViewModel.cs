@@ -82,10 +82,10 @@ namespace RalroTia.ViewModel.Dialogs.NewScriptWizard
         {
             if (str.Contains("\""))
             {
-                Regex reg = new Regex("(?<=\")[^\"]*(?=\")");
+                Regex reg = new Regex("\"[^\"]*\"|[^\"\\s]+"); // quoted parts, and the words outside quotes
                 string[] found = reg.Matches(str).Cast<Match>().Select(m => m.Value).ToArray();
                 return string.Join("+\" \"+",
-                    (found.Where(s => (!string.IsNullOrWhiteSpace(s))).Select(s => decorateChr(s))).ToArray());
+                    (found.Where(s => (!string.IsNullOrWhiteSpace(s))).Select(s => s[0] == '"' ? decorateChr(s.Trim('"')) : "\"" + s + "\"")).ToArray());
             }
 
             return "\"" + str + "\"";

@@ -130,9 +130,9 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
         {
             if (str.Contains("\""))
             {
-                System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(@"(?<=\"")[^\""]*(?=\"")");
+                System.Text.RegularExpressions.Regex rgx = new System.Text.RegularExpressions.Regex(@"\""[^\""]*\""|[^\""\s]+"); // quoted parts, and the words outside quotes
                 string[] stringsBetweenParams = rgx.Matches(str).Cast<System.Text.RegularExpressions.Match>().Select(m => m.Value).ToArray();
-                return string.Join("+\" \"+", stringsBetweenParams.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => decorateChr(s)).ToArray());
+                return string.Join("+\" \"+", stringsBetweenParams.Where(s => !string.IsNullOrWhiteSpace(s)).Select(s => s[0] == '"' ? decorateChr(s.Trim('"')) : $"\"{s}\"").ToArray());
             }
             else
             {
