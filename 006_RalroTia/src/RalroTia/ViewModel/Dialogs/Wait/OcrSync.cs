@@ -1,4 +1,5 @@
 using RalroTia.ViewModel.Base;
+using RalroTia.ViewModel.Tools;
 using RalroTia.ViewModel.Dialogs.Wait.Components;
 using RalroTia.ViewModel.Dialogs.Wizards;
 using RalroTia.View.Dialogs.Wait;
@@ -266,7 +267,7 @@ namespace RalroTia.ViewModel.Dialogs.Wait
             string text = "ret = UseOCREngine(3)\n";
             string timeout = PauseTimeout.CustomTimeframe ? " " + PauseTimeout.Timeframe + " secs " : " ";
             text += "Pause" + timeout + "until\n";
-            text += "\tTextOCR(\"" + TextToCheck + "\")\n";
+            text += "\tTextOCR(\"" + SyntaxTools.EscapeQuotes(TextToCheck) + "\")\n";
             text += "\tInWindow(" + WindowDescriptor + ")\n";
             text += getArea();
             text += "PauseFalse\n";

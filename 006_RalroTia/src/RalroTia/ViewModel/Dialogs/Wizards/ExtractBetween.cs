@@ -5,6 +5,7 @@ using System.Windows.Input;
 using RalroTia.Command;
 using RalroTia.View.Dialogs.Wizards;
 using RalroTia.ViewModel.Base;
+using RalroTia.ViewModel.Tools;
 
 namespace RalroTia.ViewModel.Dialogs.Wizards
 {
@@ -250,8 +251,8 @@ namespace RalroTia.ViewModel.Dialogs.Wizards
         {
             String genScript = "initial$ = GetClipboard$()\n";
             genScript += VariableName + "=ExtractBetween$(initial$,\"" +
-                getStart() + "\"," + getIncluded(IncludingStart) + ",\"" +
-                getEnd() + "\"," + getIncluded(IncludingEnd) + ")\n";
+                SyntaxTools.EscapeQuotes(getStart()) + "\"," + getIncluded(IncludingStart) + ",\"" +
+                SyntaxTools.EscapeQuotes(getEnd()) + "\"," + getIncluded(IncludingEnd) + ")\n";
 
             genScript += getSlice();
             genScript += getTrim();
