@@ -123,7 +123,7 @@ public class ClickOcr : ViewModelBase
 
     private string getArea()
     {
-        return String.Format("{0},{1},{2},{3}", m_rcArea.Left, m_rcArea.Top, m_rcArea.Width, m_rcArea.Height);
+        return String.Format("{0},{1},{2},{3}", m_rcArea.Left, m_rcArea.Top, m_rcArea.Height, m_rcArea.Width);
     }
 
     public string WindowDescriptor
