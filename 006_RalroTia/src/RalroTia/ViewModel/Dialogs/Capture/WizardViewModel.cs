@@ -123,7 +123,7 @@ namespace RalroTia.ViewModel.Dialogs.Capture
         private string nextExcelCell(string cell, bool increaseColumn, int offset = 1)
         {
             Regex regex = new Regex("([A-Z]+)(\\d+)");
-            var match = regex.Match(cell);
+            var match = regex.Match(cell.ToUpper()); // a cell typed in lower case, as Excel takes it
             string col = match.Groups[1].Value;
             string row = match.Groups[2].Value;
             if (increaseColumn)
