@@ -49,10 +49,14 @@ namespace Program.Tests {
             var pipeName = "TestPipe-" + Guid.NewGuid();
             var received = new BlockingCollection<string>();
             byte[] Open(string path) => new BinaryArchive().In("open").In(path).GetData();
-            using (var client = new NamedPipeClient(pipeName, 200)) {
-                Assert.False(client.PostRequestMessage(Open("a"))); // no server yet
+            NamedPipeServerMapped Serve() {
                 var server = new NamedPipeServerMapped(pipeName);
                 server.RegisterCallback("open", ar => { ar.Out(out string path); received.Add(path); });
+                return server;
+            }
+            using (var client = new NamedPipeClient(pipeName, 200)) {
+                Assert.False(client.PostRequestMessage(Open("a"))); // no server yet
+                var server = Serve();
                 try {
                     Assert.True(client.PostRequestMessage(Open("a")));
                     Assert.True(received.TryTake(out var first, 5000));
@@ -72,8 +76,7 @@ namespace Program.Tests {
                     server.Shutdown();
                 }
                 Assert.False(client.PostRequestMessage(Open("e"))); // the server closed the pipe
-                var again = new NamedPipeServerMapped(pipeName);
-                again.RegisterCallback("open", ar => { ar.Out(out string path); received.Add(path); });
+                var again = Serve();
                 try {
                     Assert.True(client.PostRequestMessage(Open("f")));
                     Assert.True(received.TryTake(out var last, 5000));
