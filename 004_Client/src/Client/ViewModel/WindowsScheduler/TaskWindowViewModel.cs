@@ -668,6 +668,15 @@ namespace Client.ViewModel.WindowsScheduler
             }
         }
 
+        // the number fields that create and update parse; a box asks for numbers when one is not
+        private bool NumberFieldsAreNumbers()
+        {
+            if (new[] { RecurDays, Hour, Minute, RepeatHours, RepeatMinutes }.All(field => int.TryParse(field, out _)))
+                return true;
+            MessageBox.Show("Please enter a number in each number field.");
+            return false;
+        }
+
         private void onUpdateTask(object parameter)
         {
             TriggerData triggerData = new TriggerData();
@@ -707,11 +716,8 @@ namespace Client.ViewModel.WindowsScheduler
                 triggerData.Type = TriggersType.OnRepeat;
             }
 
-            if (!new[] { RecurDays, Hour, Minute, RepeatHours, RepeatMinutes }.All(field => int.TryParse(field, out _)))
-            {
-                MessageBox.Show("Please enter a number in each number field.");
+            if (!NumberFieldsAreNumbers())
                 return;
-            }
             triggerData.Recurrence = int.Parse(RecurDays);
 
 
@@ -826,11 +832,8 @@ namespace Client.ViewModel.WindowsScheduler
                 triggerData.Type = TriggersType.OnRepeat;
             }
 
-            if (!new[] { RecurDays, Hour, Minute, RepeatHours, RepeatMinutes }.All(field => int.TryParse(field, out _)))
-            {
-                MessageBox.Show("Please enter a number in each number field.");
+            if (!NumberFieldsAreNumbers())
                 return;
-            }
             triggerData.Recurrence = int.Parse(RecurDays);
 
 
